@@ -1,0 +1,61 @@
+using LitJson;
+using MG004.Common;
+using MG004.Harvest;
+using MG004.UserInfo;
+using System;
+using UnityEngine;
+
+namespace MG004.Build
+{
+    public class BuildNet : Singleton<BuildNet>
+    {
+        /// <param name="land_id">土地ID</param>
+        /// <param name="crop_id">作物ID</param>
+        public async void ReqLandPlant(int land_id, int crop_id, Action<bool> act)
+        {
+
+            JsonData mJson = new JsonData();
+            mJson["land_id"] = land_id;
+            mJson["crop_id"] = crop_id;
+            Debug.Log(mJson.ToJson());
+            var mInfomUserPlantInfo = await global::Lib.NetUtil.PostOnce<UserPlantInfo>("userland/user_plant", mJson.ToJson());
+            if (mInfomUserPlantInfo.success)
+            {
+                // Replaces the invest info with what the server returns for the new plant.
+                Singleton<BuildBuffModel>.Instance.investInfoData = mInfomUserPlantInfo.data.invest_info;
+            }
+            else
+            {
+                TipsView.ShowText(mInfomUserPlantInfo.msg);
+            }
+            act?.Invoke(mInfomUserPlantInfo.success);
+        }
+
+        /// <summary>
+        /// 升级
+        /// </summary>
+        /// <param name="land_id">土地ID</param>
+        /// <param name="fertilizer_num">肥料数量</param>
+        public async void ReqLandUpgrade(int land_id, int fertilizer_num, Action<bool> action)
+        {
+            JsonData mJson = new JsonData();
+            mJson["land_id"] = land_id;
+            mJson["fertilizer_num"] = fertilizer_num;
+            Debug.Log(mJson.ToJson());
+            var mInfoBase = await global::Lib.NetUtil.PostOnce<GoldLandUpInfo>("userland/land_update", mJson.ToJson());
+            if (mInfoBase.success)
+            {
+                // Fertilizer is overwritten with the server's remaining amount, not reduced by
+                // fertilizer_num on the client.
+                Singleton<UserInfoModel>.Instance.SetmAllFertilizerNum(mInfoBase.data.current_fertilizer);
+            }
+            else
+            {
+                TipsView.ShowText(mInfoBase.msg);
+            }
+            // The callback always runs on success or failure; failures have already shown the
+            // message.
+            action?.Invoke(mInfoBase.success);
+        }
+    }
+}

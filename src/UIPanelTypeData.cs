@@ -1,0 +1,156 @@
+using System.Collections.Generic;
+
+public class UIPanelTypeData
+{
+    // 界面管理
+    public static List<UIPanelTypeEnum> PreloadPanelPath = new List<UIPanelTypeEnum>
+    {
+        // 乐园界面
+        UIPanelTypeEnum.UIHappyLandPanel,
+        // 抽奖界面
+        UIPanelTypeEnum.UITurntablePanel,
+        // 探险界面
+        UIPanelTypeEnum.ExporePanel,
+        // 一起搞钱界面
+        UIPanelTypeEnum.UITogetherPanel,
+        // 邮寄兑换框界面
+        UIPanelTypeEnum.UIShopBoxPanel,
+        // 投资
+        UIPanelTypeEnum.UIInvestPanel,
+        // 图鉴
+        UIPanelTypeEnum.UICollectPanel,
+        // 交易所界面
+        UIPanelTypeEnum.UITradingCenterPanel,
+        // 任务界面
+        UIPanelTypeEnum.UITaskPanel,
+        // 我的界面
+        UIPanelTypeEnum.UIMyCenterPanel,
+        // 农场界面
+        UIPanelTypeEnum.UILandUpPanel,
+        // 建设界面
+        UIPanelTypeEnum.UIBuildPanel,
+        UIPanelTypeEnum.UILandGoldUpPanel,
+        // 其他奖励提示
+        UIPanelTypeEnum.UICommonRewardPanel,
+        UIPanelTypeEnum.UIGetCropFragementPanel,
+        // 签到界面
+        UIPanelTypeEnum.UISigninPanel,
+        UIPanelTypeEnum.UIZhuanChangPanel,
+        UIPanelTypeEnum.UIGroupGamePanel,
+        // 种子摆摊
+        UIPanelTypeEnum.UISeedPanel,
+        UIPanelTypeEnum.UIGoldLandRewardPanel,
+        UIPanelTypeEnum.UIMainRankPanel,
+        UIPanelTypeEnum.UIHelpCenterPanel,
+        UIPanelTypeEnum.UIReconnectPanel,
+        UIPanelTypeEnum.UICapturePanel,
+        // 抢种子
+        UIPanelTypeEnum.UIMultiplayerLootPanel,
+        UIPanelTypeEnum.UIMapLootPanel,
+        UIPanelTypeEnum.UISeedLootPanel,
+        UIPanelTypeEnum.UILootOrderPanel,
+        UIPanelTypeEnum.UIWinerNameListPanel,
+        UIPanelTypeEnum.UILootInfoDataPanel,
+    };
+
+    // 窗口地址
+    public static Dictionary<UIPanelTypeEnum, string> dicPanelPath = new Dictionary<UIPanelTypeEnum, string>
+    {
+        { UIPanelTypeEnum.UIDownLoadTipPanel, "DownLoad/DownLoadTipPanel"},
+        { UIPanelTypeEnum.UIDownLoadingPanel, "DownLoad/DownLoadingPanel"},
+        { UIPanelTypeEnum.LoginPanel, "Login/LoginPanel"},
+        { UIPanelTypeEnum.UIPhoneNumLoginPanel, "Login/PhoneNumLoginPanel"},
+        { UIPanelTypeEnum.UILandUpPanel, "LandUpPanel/LandUpPanel"},
+        { UIPanelTypeEnum.UIBuildPanel, "BuildPanel/BuildPanel"},
+        { UIPanelTypeEnum.UIHarvestPanel, "HarvestPanel/HarvestPanel" },
+        { UIPanelTypeEnum.UIHarvestSuccessPanel, "HarvestPanel/HarvestSuccessPanel" },
+        { UIPanelTypeEnum.UILandGoldUpPanel, "LandUpPanel/LandGoldUpPanel"},
+        { UIPanelTypeEnum.UIInvestPanel, "InvestPanel/InvestPanel"},
+        { UIPanelTypeEnum.ExporePanel, "ExporePanel/ExporePanel"},
+        { UIPanelTypeEnum.UIRainPanel, "Main/RainPanel"},
+        { UIPanelTypeEnum.UINotifyPanel, "NotifyPanel/NotifyPanel"},
+        { UIPanelTypeEnum.UISigninPanel, "SigninPanel/SigninPanel"},
+        { UIPanelTypeEnum.UISunPanel, "Main/SunPanel"},
+        { UIPanelTypeEnum.UICommonRewardPanel, "Common/CommonRewardPanel"},
+        { UIPanelTypeEnum.UICollectPanel, "Collect/CollectPanel"},
+        { UIPanelTypeEnum.UITurntablePanel, "Main/TurntablePanel"},
+        { UIPanelTypeEnum.UITogetherPanel, "TogetherPanel/TogetherPanel"},
+        { UIPanelTypeEnum.UIHappyLandPanel, "HappyLand/HappyLandPanel"},
+        { UIPanelTypeEnum.UICapturePanel, "HappyLand/CapturePanel"},
+        { UIPanelTypeEnum.UIShopBoxPanel, "Shop/ShopBoxPanel"},
+        { UIPanelTypeEnum.UIAdPanel, "AdPanel/AdPanel"},
+        { UIPanelTypeEnum.ChangeScenePanel, "ChangeScene/ChangeScenePanel"},
+        { UIPanelTypeEnum.UILandGoldUpTipsPanel, "LandUpPanel/LandGoldUpTipsPanel"},
+        { UIPanelTypeEnum.UICollectIntrPanel, "Collect/CollectIntrPanel"},
+        { UIPanelTypeEnum.UICollectDetailPanel, "Collect/CollectDetailPanel"},
+        { UIPanelTypeEnum.UITradingCenterPanel, "TradingCenter/TradingCenterPanel"},
+        { UIPanelTypeEnum.UITradingCenterMySealPanel, "TradingCenter/TradingCenterMySealPanel"},
+        { UIPanelTypeEnum.UITradingCenterMyBuyPanel, "TradingCenter/TradingCenterMyBuyPanel"},
+        { UIPanelTypeEnum.UITradingCenterReleaseBuylPanel, "TradingCenter/TradingCenterReleaseBuylPanel"},
+        { UIPanelTypeEnum.UITradingCenterReleaseSealPanel, "TradingCenter/TradingCenterReleaseSealPanel"},
+        { UIPanelTypeEnum.UITradingCenterDealGoodsPanel, "TradingCenter/TradingCenterDealGoodsPanel"},
+        { UIPanelTypeEnum.UITogetherRankPanel, "TogetherPanel/TogetherRankPanel"},
+        { UIPanelTypeEnum.UITogetherApplyPanel, "TogetherPanel/TogetherApplyPanel"},
+        { UIPanelTypeEnum.UITogetherProfilePanel, "TogetherPanel/TogetherProfilePanel"},
+        { UIPanelTypeEnum.UITogetherChannelPanel, "TogetherPanel/TogetherChannelPanel"},
+        { UIPanelTypeEnum.UITogetherInviteRecordPanel, "TogetherPanel/TogetherInviteRecordPanel"},
+        { UIPanelTypeEnum.UITogetherFriSearchPanel, "TogetherPanel/TogetherFriSearchPanel"},
+        { UIPanelTypeEnum.UITradingCenterDealRecordPanel, "TradingCenter/TradingCenterDealRecordPanel"},
+        { UIPanelTypeEnum.UIMyCenterPanel, "MyCenter/MyCenterPanel"},
+        { UIPanelTypeEnum.UIMyInviterPanel, "MyCenter/MyInviterPanel"},
+        { UIPanelTypeEnum.UIMyWalletPanel, "MyCenter/MyWalletPanel"},
+        { UIPanelTypeEnum.UIMyWithdrawDonePanel, "MyCenter/MyWithdrawDonePanel"},
+        { UIPanelTypeEnum.UIMyWithdrawTipPanel, "MyCenter/MyWithdrawTipPanel"},
+        { UIPanelTypeEnum.UIMyWithdrawLogPanel, "MyCenter/MyWithdrawLogPanel"},
+        { UIPanelTypeEnum.UIMyInviteBindPanel, "MyCenter/MyInviteBindPanel"},
+        { UIPanelTypeEnum.UIMySharePicPanel, "MyCenter/MySharePicPanel"},
+        { UIPanelTypeEnum.UIAnnouncePanel, "AnnouncePanel/AnnouncePanel"},
+        { UIPanelTypeEnum.UITaskPanel, "Task/TaskPanel"},
+        { UIPanelTypeEnum.UISeedPanel, "SeedPanel/SeedPanel"},
+        { UIPanelTypeEnum.UISeedOrderLogPanel, "SeedPanel/SeedOrderLogPanel"},
+        { UIPanelTypeEnum.UISeedGivePanel, "SeedPanel/SeedGivePanel"},
+        { UIPanelTypeEnum.UIGetCropFragementPanel, "Common/GetCropFragementPanel"},
+        { UIPanelTypeEnum.UIMySocialInfoPanel, "MyCenter/MySocialInfoPanel"},
+        { UIPanelTypeEnum.UIMySocialMngPanel, "MyCenter/MySocialMngPanel"},
+        { UIPanelTypeEnum.UIMyWithdrawWxPanel, "MyCenter/MyWithdrawWxPanel"},
+        { UIPanelTypeEnum.UIMyWithdrawAliPanel, "MyCenter/MyWithdrawAliPanel"},
+        { UIPanelTypeEnum.UIGetExporeTimesPanel, "HappyLand/GetExporeTimesPanel"},
+        { UIPanelTypeEnum.UIAddCatchTimesPanel, "HappyLand/AddCatchTimesPanel"},
+        { UIPanelTypeEnum.UIMySettingPanel, "MyCenter/MySettingPanel"},
+        { UIPanelTypeEnum.UIMyAccDeletePanel, "MyCenter/MyAccDeletePanel"},
+        { UIPanelTypeEnum.UIMyBindPhonePanel, "MyCenter/MyBindPhonePanel"},
+        { UIPanelTypeEnum.UILoginAgreePanel, "Login/LoginAgreePanel"},
+        { UIPanelTypeEnum.UICommonRewardAniPanel, "Common/CommonRewardAniPanel"},
+        { UIPanelTypeEnum.UILoadingPanel, "Login/LoadingPanel"},
+        { UIPanelTypeEnum.UIHarvestGoMarketPanel, "HarvestPanel/HarvestGoMarketPanel"},
+        { UIPanelTypeEnum.UIZhuanChangPanel, "Common/ZhuanChangPanel"},
+        { UIPanelTypeEnum.UIGroupGamePanel, "Task/GroupGamePanel"},
+        { UIPanelTypeEnum.UIGuidePanel, "NewBie/GuidePanel"},
+        { UIPanelTypeEnum.UIUpdatePanel, "UpdatePanel/UpdatePanel"},
+        { UIPanelTypeEnum.UIOffLinePanel, "NotifyPanel/OffLinePanel"},
+        { UIPanelTypeEnum.UIGiveSeedPanel, "NotifyPanel/GiveSeedPanel" },
+        { UIPanelTypeEnum.UIConfirmNamePanel, "SeedPanel/ConfirmNamePanel" },
+        { UIPanelTypeEnum.UIGoldLandRewardPanel, "LandUpPanel/GoldLandRewardPanel" },
+        { UIPanelTypeEnum.UILimitSealPanel, "TradingCenter/LimitSealPanel" },
+        { UIPanelTypeEnum.UISeedOrderContentPanel, "SeedPanel/SeedOrderContentPanel" },
+        { UIPanelTypeEnum.UIMainRankPanel, "Main/MainRankPanel" },
+        { UIPanelTypeEnum.UIHelpCenterPanel, "HelpCenter/HelpCenterPanel" },
+        { UIPanelTypeEnum.UIReconnectPanel, "Common/ReconnectPanel" },
+        { UIPanelTypeEnum.UISeedPlayerPanel, "SeedPanel/SeedPlayerPanel" },
+        { UIPanelTypeEnum.UISeedGetPanel, "SeedPanel/SeedPlayerGetPanel" },
+        { UIPanelTypeEnum.UISeedContactPanel, "SeedPanel/SeedContactPanel" },
+        { UIPanelTypeEnum.UISeedPlayerListPanel, "SeedPanel/SeedPlayerListPanel" },
+        { UIPanelTypeEnum.UIMultiplayerLootPanel, "MultiplayerLoot/MultiplayerLootPanel" },
+        { UIPanelTypeEnum.UIMapLootPanel, "MultiplayerLoot/MapLootPanel" },
+        { UIPanelTypeEnum.UISeedLootPanel, "MultiplayerLoot/SeedLootPanel" },
+        { UIPanelTypeEnum.UILootOrderPanel, "MultiplayerLoot/LootOrderPanel" },
+        { UIPanelTypeEnum.LoginPanelAuth, "Login/LoginAuthPanel"},
+        { UIPanelTypeEnum.UILootEnterSuccessPanel, "MultiplayerLoot/LootEnterSuccessPanel" },
+        { UIPanelTypeEnum.UIWinerNameListPanel, "MultiplayerLoot/WinerNameListPanel" },
+        { UIPanelTypeEnum.UILootPersonTimesNotRnoughPanel, "MultiplayerLoot/LootPersonTimesNotRnoughPanel" },
+        { UIPanelTypeEnum.UISeedLootRecPanel, "MultiplayerLoot/SeedLootRecPanel" },
+        { UIPanelTypeEnum.UILootInfoDataPanel, "MultiplayerLoot/LootInfoDataPanel" },
+        { UIPanelTypeEnum.UIIsDelLootOrderPanel, "MultiplayerLoot/IsDelLootOrderPanel" },
+        { UIPanelTypeEnum.UISeedPlayerRulePanel, "SeedPanel/SeedPlayerRulePanel" },
+    };
+}
