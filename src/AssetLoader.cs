@@ -152,7 +152,7 @@ public class AssetLoader : Singleton<AssetLoader>
     /// A null or untracked path is ignored. Dependencies are released first, mirroring the
     /// increments in LoadAsync. The entry is dropped only when the pack's Unload returns true.
     /// </summary>
-    public void Unload(string assetPath, Action<Object> cb)
+    public void Unload(string assetPath, Action<Object> cb = null)
     {
         if (assetPath == null)
         {

@@ -1,5 +1,5 @@
 using System;
-using XH.Lib;
+using PRIDENO.Lib;
 using UnityEngine;
 using UnityEngine.U2D;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using XH.Lib;
+using PRIDENO.Lib;
 using UnityEngine;
 using MG004.Lib;
 using UnityEngine.Rendering;

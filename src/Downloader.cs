@@ -2,10 +2,6 @@ using System.IO;
 using UnityEngine;
 using UnityEngine.Networking;
 
-public delegate bool DownloadStateCallback(Downloader d, string localFile, string errorText);
-
-public delegate bool DownloadProgressCallback(Downloader d, float progress);
-
 public class Downloader
 {
     public string saveFile = string.Empty;

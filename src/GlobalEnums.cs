@@ -68,6 +68,7 @@ public enum RenderGameobjectType
     DoodleJumpRedtile,
     DoodleJumpBluetile,
     DoodleJumpYellowtile,
+    None,
 }
 
 public enum SceneAddBuffType

@@ -1,4 +1,4 @@
-using MG004.Msg;
+using Msg;
 using UnityEngine;
 using LitJson;
 using Lib;
