@@ -70,7 +70,9 @@ namespace GameServer
         /// </summary>
         public static byte[] UpdateBin(string dir)
         {
-            var map = new SortedDictionary<string, List<byte[]>>(StringComparer.Ordinal) { ["lobby"] = new(), ["stages"] = new() };
+            var map = new SortedDictionary<string, List<byte[]>>(StringComparer.Ordinal);
+            // The client looks up lobby, stages and each silent-download stage (SilentDownload's list), present even when empty.
+            foreach (var loc in "lobby stages stage30001 stage2 stage3 stage4 stage5 stage6 stage10001 stage7 stage8 stage9 stage10 stage11 stage10002".Split(' ')) map[loc] = new();
             if (Directory.Exists(dir))
                 foreach (var f in Directory.GetFiles(dir, "*", SearchOption.AllDirectories).OrderBy(f => f, StringComparer.Ordinal))
                 {
