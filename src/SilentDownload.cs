@@ -35,7 +35,12 @@ public class SilentDownload : Singleton<SilentDownload>
     private Coroutine CheckCanSilentDownload_Coroutine;
     public SilentDownload()
     {
-
+        curDownIndex = PlayerPrefs.GetInt("SilentDownloadIndex", 0);
+        if (curDownIndex < SilentLocationArr.Count)
+        {
+            curLocationName = SilentLocationArr[curDownIndex];
+            CheckCanSilentDownload_Coroutine = DelayedTask.Instance.AddLoopTask(CheckCanSilentDownload, 0, 5);
+        }
     }
 
     private string curLocationName = "";

@@ -1,0 +1,23 @@
+/// <summary>
+/// The logged-in player and the SDK's login state.
+/// </summary>
+public class LoginModel : Singleton<LoginModel>
+{
+    public string UserId = "";
+    // Saved on the device (IOHelper) and read back at start; its token signs the requests.
+    public ItemUserInfo mUserInfo = new ItemUserInfo();
+    public bool IsInitSdk;
+    // 10: the main map is loading.
+    public int LoginStep;
+    public string AliCheckToken;
+    public string TdBlackBoxToken;
+
+    public void ExitLogin()
+    {
+        UserId = "";
+        mUserInfo = new ItemUserInfo();
+        LoginStep = 0;
+        AliCheckToken = null;
+        TdBlackBoxToken = null;
+    }
+}
