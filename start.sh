@@ -5,7 +5,8 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 PORT=${PORT:-8600}
-dotnet build -v q -nologo Game.slnx
+dotnet build -v q -nologo example/Example.csproj
+dotnet build -v q -nologo stubs/GameServer/GameServer.csproj
 host="http://127.0.0.1:$PORT"
 dotnet stubs/GameServer/bin/Debug/net10.0/GameServer.dll --port "$PORT" &
 server=$!

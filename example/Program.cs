@@ -29,6 +29,16 @@ public static class StartScene
         int i = System.Array.IndexOf(args, "--seconds");
         if (i >= 0 && i + 1 < args.Length)
             seconds = double.Parse(args[i + 1], CultureInfo.InvariantCulture);
+        // `--tap <object path>` (repeatable): the player's taps, each delivered once that object is shown.
+        var taps = new System.Collections.Generic.Queue<string>();
+        for (int t = 0; t + 1 < args.Length; t++)
+            if (args[t] == "--tap") taps.Enqueue(args[t + 1]);
+        EngineLoop.Frame += () =>
+        {
+            GameObject target = taps.Count > 0 ? GameObject.Find(taps.Peek()) : null;
+            if (target != null && target.activeInHierarchy && UnityEngine.EventSystems.ExecuteEvents.Click(target))
+                Debug.Log("[host] tapped " + taps.Dequeue());
+        };
         EngineLoop.RegisterScene("Start", Build);
         SceneManager.LoadSceneAsync("Start");
         EngineLoop.Run(seconds);

@@ -22,10 +22,12 @@ public class VersionCheck : MonoBehaviour
         Singleton<SilentDownload>.Init();
         if (string.IsNullOrEmpty(Lib.NetUtil.UserToken))
         {
+            PRIDENO.Lib.XHLog.Log("VersionCheck: no saved token, opening the login panel");
             Singleton<LoginController>.Instance.ShowLoginPanel();
         }
         else
         {
+            PRIDENO.Lib.XHLog.Log("VersionCheck: saved token, loading the user's land");
             ManagerRoot.Instance.GetUserLandInfo();
         }
     }

@@ -71,7 +71,7 @@ namespace GameServer
         public JsonNode Call(string route, string token, JsonObject q)
         {
             var (auth, fn) = api[route];
-            if (auth && !TokenValid(token)) throw new ApiError("登录已失效，请重新登录", -1);
+            if (auth && !TokenValid(token)) throw new ApiError("登录已失效，请重新登录", 401);
             this.token = token;
             Msg = "";
             return fn(q);
@@ -91,11 +91,8 @@ namespace GameServer
         // ---- login ----
         JsonNode Login()
         {
-            string fresh = "t" + Guid.NewGuid().ToString("N");
-            tokens.Add(fresh);
-            var info = user.DeepClone().AsObject();
-            info["user_token"] = fresh;
-            return new JsonObject { ["userinfo"] = info };
+            // The user's session token, kept (as a real server keeps it) across restarts of this stand-in.
+            return new JsonObject { ["userinfo"] = user.DeepClone() };
         }
 
         JsonNode GetCode(JsonObject q)

@@ -147,6 +147,7 @@ namespace UnityEngine
             foreach (var go in objects.ToArray())
                 if (go.m_Transform.m_Parent is null && !go.ddol) Kill(go);
             activeScene = name;
+            Debug.Log("[engine] scene " + name + " loaded");
             if (scenes.TryGetValue(name, out var build)) Call(build);
         }
 

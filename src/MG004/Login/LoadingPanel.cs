@@ -22,6 +22,7 @@ namespace MG004.Login
             {
                 isDone = true;
                 progress.value = 1;
+                PRIDENO.Lib.XHLog.Log("LoadingPanel: user land loaded and panels preloaded, entering MainGameMap");
                 Singleton<LoginController>.Instance.LoadingDoneProcess();
                 return;
             }
