@@ -560,6 +560,8 @@ public class ManagerRoot : MonoBehaviour
         XHLog.Log(new object[] { string.Format("剪切最新版资源完毕！总共花费{0}秒", dtSpe.TotalSeconds) });
         Define.Assetversion = Define.NewestAssetVersion;
         PlayerPrefs.SetString("Assetversion", Define.Assetversion);
+        Define.mInfoVersion.Assetversion = Define.Assetversion;
+        IOHelper.Save<InfoVersion>(Define.mInfoVersion);
 
         // Reloading the Start scene restarts loading with the new resources in place.
         SceneManager.LoadSceneAsync("Start");
