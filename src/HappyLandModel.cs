@@ -14,9 +14,9 @@ public class HappyLandModel : Singleton<HappyLandModel>
     public int AdsGiveNum;
     public List<string> CoinCostList;
     public string HappyDes;
-    // Extra catches by ad: the server's allowance, and what is left now.
+    // Extra catches by ad left: the server's count, which the catch popup counts down.
     public int mMaxResumTimes;
-    public int MaxResumTimes;
+    public int MaxResumTimes { get { return mMaxResumTimes; } set { mMaxResumTimes = value; } }
     public int RewardFeiLiaoTimes;
     public bool IsGiveFeiLiao;
     public InfoHappyLandRewardGet infoHappyLandReward;

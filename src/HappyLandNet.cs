@@ -65,8 +65,8 @@ public class HappyLandNet : Singleton<HappyLandNet>
             HappyLandModel.Instance.CoinCostList = info.data.probe_data.unit_space;
             HappyLandModel.Instance.HappyDes = info.data.probe_desc;
 
-            // The server's catch_watch_num goes into mMaxResumTimes, not into MaxResumTimes, which
-            // the catch popup decrements.
+            // The server's catch_watch_num: the extra catches left, which the catch popup counts
+            // down through MaxResumTimes.
             HappyLandModel.Instance.mMaxResumTimes = info.data.catch_watch_num;
 
             HappyLandModel.Instance.RewardFeiLiaoTimes = info.data.check_give_fertilizer_num;
