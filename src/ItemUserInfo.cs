@@ -6,5 +6,6 @@ using System;
 [Serializable]
 public class ItemUserInfo : ItemBase
 {
+    public string user_id = "";
     public string user_token = "";
 }

@@ -3,7 +3,8 @@
 /// </summary>
 public class LoginModel : Singleton<LoginModel>
 {
-    public string UserId = "";
+    // The server's user_id of the saved user: keys the per-player saves and prefs.
+    public string UserId => mUserInfo.user_id;
     // Saved on the device (IOHelper) and read back at start; its token signs the requests.
     public ItemUserInfo mUserInfo = new ItemUserInfo();
     public bool IsInitSdk;
@@ -14,7 +15,6 @@ public class LoginModel : Singleton<LoginModel>
 
     public void ExitLogin()
     {
-        UserId = "";
         mUserInfo = new ItemUserInfo();
         LoginStep = 0;
         AliCheckToken = null;
