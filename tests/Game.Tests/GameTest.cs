@@ -59,7 +59,7 @@ public abstract class GameTest : IDisposable
     }
 
     /// <summary>Puts every static of the game's own code back as a new process would have it.</summary>
-    static void ResetStatics()
+    protected static void ResetStatics()
     {
         Assembly game = typeof(ManagerRoot).Assembly;
         foreach (Type t in game.GetTypes())
