@@ -47,13 +47,6 @@ public class FarmTests : GameTest
         return result.Value;
     }
 
-    /// <summary>The newest tip on the canvas.</summary>
-    static string LastTip()
-    {
-        Transform canvas = GameObject.Find("Canvas").transform;
-        return canvas.GetChild(canvas.childCount - 1).GetComponent<Text>()?.text;
-    }
-
     /// <summary>The user's land as the server now keeps it.</summary>
     static InfoUserLand ServerLand()
     {
@@ -84,14 +77,14 @@ public class FarmTests : GameTest
     {
         EnterMap();
         Assert.False(Call(a => BuildNet.Instance.ReqLandPlant(1, 103, a)));
-        Assert.Equal("该土地不能种植此作物", LastTip());
+        Assert.True(TipShown("该土地不能种植此作物"));
         Assert.False(Call(a => BuildNet.Instance.ReqLandUpgrade(1, 99, a)));
-        Assert.Equal("肥料不足", LastTip());
+        Assert.True(TipShown("肥料不足"));
         Assert.Equal(20f, UserInfoModel.Instance.AllFertilizerNum);
 
         Assert.True(Call(HarvestNet.Instance.ReqLandHarvest));
         Assert.False(Call(HarvestNet.Instance.ReqLandHarvest));
-        Assert.Equal("还需种植1次才能收获", LastTip());
+        Assert.True(TipShown("还需种植1次才能收获"));
         Assert.Equal(1, LandDataModel.Instance.userHarvest.user_harvest_num);
     }
 

@@ -51,6 +51,14 @@ public abstract class GameTest : IDisposable
         for (float t = 0; t < seconds; t += 0.02f) EngineLoop.Step(0.02f);
     }
 
+    /// <summary>Whether a tip (TipsView) with this text is on the root canvas.</summary>
+    protected static bool TipShown(string text)
+    {
+        foreach (Transform t in GameObject.Find("Canvas").transform)
+            if (t.name == "TipsView(Clone)" && t.GetComponent<UnityEngine.UI.Text>().text == text) return true;
+        return false;
+    }
+
     public virtual void Dispose()
     {
         EngineLoop.Reset();

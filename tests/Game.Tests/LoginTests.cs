@@ -18,13 +18,6 @@ public class LoginTests : GameTest
         return (LoginPanel)Top;
     }
 
-    static bool Tip(string text)
-    {
-        foreach (Transform t in GameObject.Find("Canvas").transform)
-            if (t.name == "TipsView(Clone)" && t.GetComponent<Text>().text == text) return true;
-        return false;
-    }
-
     [Fact]
     public void WeChatButtonLogsInThroughTheSdkOnlyAfterTheAgreementAndTheNextBootSkipsTheLoginPanel()
     {
@@ -68,7 +61,7 @@ public class LoginTests : GameTest
         // Empty number: the server's message as a tip, the code button usable again.
         ExecuteEvents.Click(phone.BtnGetCode.gameObject);
         Assert.False(phone.BtnGetCode.raycastTarget);
-        RunUntil(() => Tip("手机号不能为空"));
+        RunUntil(() => TipShown("手机号不能为空"));
         Assert.True(phone.BtnGetCode.raycastTarget);
 
         // A good number: the code is sent and the button counts down.
@@ -80,7 +73,7 @@ public class LoginTests : GameTest
         // A wrong code keeps the panel; the right one logs in and closes it.
         phone.CodeText.text = "000000";
         ExecuteEvents.Click(phone.BtnLogin);
-        RunUntil(() => Tip("验证码错误"));
+        RunUntil(() => TipShown("验证码错误"));
         Assert.Same(phone, Top);
         phone.CodeText.text = "123456";
         ExecuteEvents.Click(phone.BtnLogin);
