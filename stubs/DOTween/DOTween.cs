@@ -7,7 +7,7 @@ namespace DG.Tweening
 {
     public delegate void TweenCallback();
     public delegate void DOSetter<T>(T pNewValue);
-    public enum Ease { Linear, InSine, OutQuad, OutBack }
+    public enum Ease { InSine, OutQuad, OutBack }
     public enum PathType { Linear }
     public enum PathMode { Full3D }
 
@@ -52,7 +52,6 @@ namespace DG.Tweening
         {
             switch (e)
             {
-                case Ease.Linear: return t;
                 case Ease.InSine: return 1 - (float)Math.Cos(t * Math.PI / 2);
                 case Ease.OutBack: t -= 1; return t * t * (2.70158f * t + 1.70158f) + 1;
                 default: return -t * (t - 2);
@@ -65,7 +64,7 @@ namespace DG.Tweening
     {
         readonly List<Tween> tweens = new List<Tween>();
 
-        internal Sequence() { ease = Ease.Linear; DOTween.Add(this); }
+        internal Sequence() { DOTween.Add(this); }
 
         internal void Add(Tween t) { DOTween.Remove(t); tweens.Add(t); duration += t.duration; }
 
@@ -109,19 +108,8 @@ namespace DG.Tweening
         public static Tweener To(DOSetter<float> setter, float startValue, float endValue, float duration) =>
             new Tweener(null, duration, () => v => setter(startValue + (endValue - startValue) * v));
 
-        // Kills the tweens of a target (ids are never set in this game, so a string kills none).
-        public static int Kill(object targetOrId, bool complete = false)
-        {
-            int n = 0;
-            foreach (var t in tweens.ToArray())
-            {
-                if (!Equals(t.target, targetOrId)) continue;
-                if (complete) t.Goto(t.duration);
-                tweens.Remove(t);
-                n++;
-            }
-            return n;
-        }
+        // The game kills only by id, and never sets one: nothing to kill.
+        public static int Kill(object targetOrId) => 0;
     }
 
     public static class ShortcutExtensions
@@ -130,14 +118,14 @@ namespace DG.Tweening
             new Tweener(target, duration, () =>
             {
                 var from = target.localScale;
-                return v => target.localScale = Lerp(from, new Vector3(endValue, endValue, endValue), v);
+                return v => target.localScale = Vector3.Lerp(from, new Vector3(endValue, endValue, endValue), v);
             });
 
         public static Tweener DOMove(this Transform target, Vector3 endValue, float duration) =>
             new Tweener(target, duration, () =>
             {
                 var from = target.position;
-                return v => target.position = Lerp(from, endValue, v);
+                return v => target.position = Vector3.Lerp(from, endValue, v);
             });
 
         public static Tweener DOLocalMoveX(this Transform target, float endValue, float duration) =>
@@ -153,7 +141,7 @@ namespace DG.Tweening
 
         // Straight segments from the current position through the points, at constant speed.
         public static Tweener DOPath(this Transform target, Vector3[] path, float duration,
-            PathType pathType = PathType.Linear, PathMode pathMode = PathMode.Full3D, int resolution = 10) =>
+            PathType pathType, PathMode pathMode, int resolution) =>
             new Tweener(target, duration, () =>
             {
                 var pts = new List<Vector3> { target.position };
@@ -169,14 +157,10 @@ namespace DG.Tweening
                     float d = v * len[len.Length - 1];
                     int i = 1;
                     while (i < len.Length - 1 && len[i] < d) i++;
-                    if (i >= len.Length) return;
                     float seg = len[i] - len[i - 1];
-                    target.position = Lerp(pts[i - 1], pts[i], seg > 0 ? (d - len[i - 1]) / seg : 1);
+                    target.position = Vector3.Lerp(pts[i - 1], pts[i], seg > 0 ? (d - len[i - 1]) / seg : 1);
                 };
             });
-
-        static Vector3 Lerp(Vector3 a, Vector3 b, float v) =>
-            new Vector3(a.x + (b.x - a.x) * v, a.y + (b.y - a.y) * v, a.z + (b.z - a.z) * v);
     }
 
     public static class TweenSettingsExtensions

@@ -8,11 +8,9 @@ namespace SuperScrollView
     public class LoopGridView : MonoBehaviour
     {
         public int mFixedRowOrColumnCount = 1; // columns per row
-        public int FirstShownItemIndex { get; private set; }
         // Made on first use: Instantiate copies this assembly's fields whole, so a copied unused view gets its own.
         Dictionary<string, List<LoopGridViewItem>> pools;
         List<LoopGridViewItem> shown;
-        int itemTotalCount;
 
         public void InitGridView(int itemTotalCount, Func<LoopGridView, int, int, int, LoopGridViewItem> onGetItemByRowColumn)
         {
@@ -24,7 +22,6 @@ namespace SuperScrollView
                 pools[item.ItemPrefabName].Add(item);
             }
             shown.Clear();
-            this.itemTotalCount = itemTotalCount;
             for (int i = 0; i < itemTotalCount; i++)
             {
                 var item = onGetItemByRowColumn(this, i, i / mFixedRowOrColumnCount, i % mFixedRowOrColumnCount);
@@ -61,8 +58,7 @@ namespace SuperScrollView
             return item;
         }
 
-        public void MovePanelToItemByIndex(int itemIndex) =>
-            FirstShownItemIndex = Math.Max(0, Math.Min(itemIndex, itemTotalCount - 1));
+        public void MovePanelToItemByIndex(int itemIndex) { } // no layout: nothing to scroll
 
         static Transform Find(Transform t, string name)
         {

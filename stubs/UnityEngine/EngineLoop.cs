@@ -30,7 +30,7 @@ namespace UnityEngine
         static double fixedTime;
         internal static string activeScene = "Start";
 
-        public static bool QuitRequested { get; set; }
+        public static bool QuitRequested { get; internal set; }
 
         /// <summary>Raised once per frame after Update (plug-ins tick from it).</summary>
         public static event Action Frame;
@@ -165,7 +165,7 @@ namespace UnityEngine
             if (c is not MonoBehaviour mb || mb.destroyed) return;
             bool on = mb.m_Go.activeInHierarchy;
             if (on && !mb.awoken) { mb.awoken = true; Send(mb, "Awake"); }
-            bool live = on && mb.enabled && !mb.destroyed && mb.m_Go.activeInHierarchy;
+            bool live = mb.enabled && mb.m_Go.activeInHierarchy; // Awake may have deactivated it
             if (live != mb.live)
             {
                 mb.live = live;

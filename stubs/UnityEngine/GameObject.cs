@@ -64,7 +64,7 @@ namespace UnityEngine
             return default;
         }
 
-        /// <summary>Active object by name, or by path "A/B" (B under A; a leading '/' anchors at a root).</summary>
+        /// <summary>Active object by name, or by path "A/B" (B under A).</summary>
         public static GameObject Find(string name)
         {
             var parts = name.Split('/');
@@ -75,8 +75,8 @@ namespace UnityEngine
                 bool ok = true;
                 for (int i = parts.Length - 1; i >= 0 && ok; i--)
                 {
-                    if (i == 0 && parts[0] == "" && parts.Length > 1) ok = t is null;
-                    else { ok = t is not null && t.m_Go.name == parts[i]; t = t?.m_Parent; }
+                    ok = t is not null && t.m_Go.name == parts[i];
+                    t = t?.m_Parent;
                 }
                 if (ok) return go;
             }

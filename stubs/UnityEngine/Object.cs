@@ -56,13 +56,6 @@ namespace UnityEngine
         {
             if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
             var src = original as GameObject ?? (original as Component)?.m_Go;
-            if (src is null)
-            {
-                var o = (Object)original.MemberwiseClone();
-                o.destroyPending = false;
-                o.name = original.name + "(Clone)";
-                return o;
-            }
             var map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
             var pairs = new List<(Component, Component)>();
             var root = CopyTree(src, map, pairs);

@@ -33,11 +33,10 @@ namespace UnityEngine
 
     public class Material : Object
     {
-        internal readonly Shader shader;
         internal readonly Dictionary<string, float> floats = new Dictionary<string, float>();
 
         internal Material(string name) { this.name = name; }
-        public Material(Shader shader) { this.shader = shader; }
+        public Material(Shader shader) { }
 
         /// <summary>Shared by every Graphic without its own material.</summary>
         internal static readonly Material defaultUI = new Material("Default UI Material");
@@ -48,17 +47,8 @@ namespace UnityEngine
 
     public sealed class Shader : Object
     {
-        static readonly Dictionary<string, Shader> shaders = new Dictionary<string, Shader>();
-
-        /// <summary>Every named shader is taken as built in: one shared Shader per name.</summary>
-        public static Shader Find(string name)
-        {
-            lock (shaders)
-            {
-                if (!shaders.TryGetValue(name, out var s)) shaders[name] = s = new Shader { name = name };
-                return s;
-            }
-        }
+        /// <summary>Every named shader is taken as built in.</summary>
+        public static Shader Find(string name) => new Shader { name = name };
     }
 
     public sealed class Font : Object
@@ -74,8 +64,7 @@ namespace UnityEngine
     public sealed class Sprite : Object
     {
         internal Rect rect;
-        internal Texture2D texture;
-        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => new Sprite { texture = texture, rect = rect };
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => new Sprite { rect = rect };
     }
 
     public sealed class AudioClip : Object { }
@@ -92,12 +81,12 @@ namespace UnityEngine
 
 namespace UnityEngine.Events
 {
-    // Only imported by the scripts; Unity's zero-argument callback type keeps the namespace present.
-    public delegate void UnityAction();
+    // Only imported by the scripts: a placeholder keeps the namespace present.
+    internal static class Namespace { }
 }
 
 namespace UnityEngine.Rendering
 {
-    // Only imported by the scripts; one Unity enum keeps the namespace present.
-    public enum ShadowCastingMode { Off, On }
+    // Only imported by the scripts: a placeholder keeps the namespace present.
+    internal static class Namespace { }
 }

@@ -10,9 +10,8 @@ namespace UnityEngine
     public static class Time
     {
         internal static double t, rt;
-        public static float time => (float)t;
         public static float deltaTime { get; internal set; }
-        /// <summary>Sum of the frames' real deltas (the given delta when stepped); unlike time it keeps counting while paused.</summary>
+        /// <summary>Sum of the frames' real deltas (the given delta when stepped); keeps counting while paused.</summary>
         public static float realtimeSinceStartup => (float)rt;
     }
 
@@ -108,13 +107,10 @@ namespace UnityEngine
         public static T FromJson<T>(string json) => JsonSerializer.Deserialize<T>(json, options);
     }
 
-    public abstract class PropertyAttribute : Attribute { }
-
     [AttributeUsage(AttributeTargets.Field)]
-    public sealed class RangeAttribute : PropertyAttribute
+    public sealed class RangeAttribute : Attribute
     {
-        public readonly float min, max;
-        public RangeAttribute(float min, float max) { this.min = min; this.max = max; }
+        public RangeAttribute(float min, float max) { }
     }
 
     [AttributeUsage(AttributeTargets.Class)]

@@ -79,8 +79,8 @@ namespace UnityEngine
                 "text" => new TextAsset(body),
                 "prefab" => Prefab(name, head),
                 "atlas" => new SpriteAtlas(Lines(body)),
-                "font" => New(typeof(Font)),
-                "audio" => New(typeof(AudioClip)),
+                "font" => new Font(),
+                "audio" => new AudioClip(),
                 _ => null,
             };
             if (asset is null) Debug.LogError("AssetBundle " + name + ": unknown content '" + head.FirstOrDefault() + "'");

@@ -11,13 +11,7 @@ namespace UnityEngine.U2D
         internal SpriteAtlas(IEnumerable<string> spriteNames) { names = new HashSet<string>(spriteNames); }
 
         /// <summary>A blank Sprite named so for a listed name, else null.</summary>
-        public Sprite GetSprite(string name)
-        {
-            if (!names.Contains(name)) return null;
-            var s = (Sprite)Activator.CreateInstance(typeof(Sprite), true);
-            s.name = name;
-            return s;
-        }
+        public Sprite GetSprite(string name) => names.Contains(name) ? new Sprite { name = name } : null;
     }
 
     public class SpriteAtlasManager

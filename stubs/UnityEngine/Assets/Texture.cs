@@ -59,8 +59,8 @@ namespace UnityEngine
         public static bool LoadImage(this Texture2D tex, byte[] data)
         {
             if (data == null || data.Length < 24 || data[1] != (byte)'P' || data[2] != (byte)'N' || data[3] != (byte)'G') return false;
-            tex.w = System.Buffers.Binary.BinaryPrimitives.ReadInt32BigEndian(data.AsSpan(16));
-            tex.h = System.Buffers.Binary.BinaryPrimitives.ReadInt32BigEndian(data.AsSpan(20));
+            tex.w = BinaryPrimitives.ReadInt32BigEndian(data.AsSpan(16));
+            tex.h = BinaryPrimitives.ReadInt32BigEndian(data.AsSpan(20));
             tex.pixels = new Color32[tex.w * tex.h];
             return true;
         }

@@ -10,10 +10,11 @@ using System.Threading.Tasks;
 
 namespace UnityEngine.Networking
 {
-    public class UnityWebRequest : IDisposable
+    public class UnityWebRequest
     {
         static readonly HttpClient client = new HttpClient(new SocketsHttpHandler { UseProxy = false }) { Timeout = Timeout.InfiniteTimeSpan };
         readonly List<KeyValuePair<string, string>> headers = new List<KeyValuePair<string, string>>();
+        readonly string url, method;
         CancellationTokenSource cts;
         UnityWebRequestAsyncOperation op;
 
@@ -21,29 +22,22 @@ namespace UnityEngine.Networking
 
         public static UnityWebRequest Get(string uri) => new UnityWebRequest(uri, "GET") { downloadHandler = new DownloadHandlerBuffer() };
 
-        public string url { get; set; }
-        public string method { get; set; }
         public DownloadHandler downloadHandler { get; set; }
         public UploadHandler uploadHandler { get; set; }
-        /// <summary>Seconds; 0 means no limit.</summary>
-        public int timeout { get; set; }
         public long responseCode { get; private set; }
-        public bool isDone { get; private set; }
         public bool isNetworkError { get; private set; }
         public bool isHttpError => responseCode >= 400;
-        public string error { get; private set; }
 
         public void SetRequestHeader(string name, string value) => headers.Add(new KeyValuePair<string, string>(name, value));
 
         public UnityWebRequestAsyncOperation SendWebRequest()
         {
-            op = new UnityWebRequestAsyncOperation { webRequest = this };
+            op = new UnityWebRequestAsyncOperation();
             cts = new CancellationTokenSource();
-            if (timeout > 0) cts.CancelAfter(timeout * 1000);
             var target = new Uri(MapUrl(url));
             if (!target.IsLoopback) // this machine's services only: other hosts fail as unreachable
             {
-                Loop(() => { isNetworkError = true; Finish(0, "Cannot resolve destination host"); });
+                Loop(() => { isNetworkError = true; Finish(0); });
                 return op;
             }
             var msg = new HttpRequestMessage(new HttpMethod(method), target);
@@ -55,16 +49,14 @@ namespace UnityEngine.Networking
             return op;
         }
 
-        /// <summary>Stops a running request (isNetworkError, error "Request aborted"); nothing on a finished one.</summary>
+        /// <summary>Stops a running request (isNetworkError); nothing on a finished one.</summary>
         public void Abort()
         {
-            if (isDone || op == null) return;
+            if (op == null || op.isDone) return;
             cts.Cancel();
             isNetworkError = true;
-            Finish(responseCode, "Request aborted");
+            Finish(responseCode);
         }
-
-        public void Dispose() => Abort();
 
         // A script handler gets the body in chunks of at most its buffer size (none on an HTTP error);
         // other handlers get it whole (a DownloadHandlerBuffer keeps it).
@@ -74,7 +66,6 @@ namespace UnityEngine.Networking
             {
                 using var resp = await client.SendAsync(msg, HttpCompletionOption.ResponseHeadersRead, ct);
                 int code = (int)resp.StatusCode;
-                string reason = resp.ReasonPhrase;
                 var body = await resp.Content.ReadAsStreamAsync(ct);
                 if (dh is DownloadHandlerScript s && code < 400)
                 {
@@ -87,29 +78,27 @@ namespace UnityEngine.Networking
                         if (n == 0) break;
                         Loop(() => { if (!s.ReceiveData(chunk, n)) Abort(); });
                     }
-                    Loop(() => { Finish(code, null); s.CompleteContent(); });
+                    Loop(() => { Finish(code); s.CompleteContent(); });
                 }
                 else
                 {
                     var ms = new MemoryStream();
                     await body.CopyToAsync(ms, ct);
                     var data = ms.ToArray();
-                    Loop(() => { if (dh is DownloadHandlerBuffer) dh.bytes = data; Finish(code, code >= 400 ? "HTTP/1.1 " + code + " " + reason : null); });
+                    Loop(() => { if (dh is DownloadHandlerBuffer) dh.bytes = data; Finish(code); });
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                Loop(() => { isNetworkError = true; Finish(0, e is OperationCanceledException ? "Request timeout" : e.Message); });
+                Loop(() => { isNetworkError = true; Finish(0); });
             }
         }
 
-        void Loop(Action a) => EngineLoop.Post(() => { if (!isDone) a(); });
+        void Loop(Action a) => EngineLoop.Post(() => { if (!op.isDone) a(); });
 
-        void Finish(long code, string err)
+        void Finish(long code)
         {
             responseCode = code;
-            error = err;
-            isDone = true;
             op.progress = 1;
             op.isDone = true;
         }
@@ -125,8 +114,5 @@ namespace UnityEngine.Networking
         }
     }
 
-    public class UnityWebRequestAsyncOperation : AsyncOperation
-    {
-        public UnityWebRequest webRequest { get; internal set; }
-    }
+    public class UnityWebRequestAsyncOperation : AsyncOperation { }
 }
