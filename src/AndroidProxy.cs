@@ -9,11 +9,10 @@ public enum AndroidProxyMethodName
 public static class AndroidProxy
 {
     /// <summary>
-    /// Calls the SDK bridge's void method of that name, passing arg when the method takes one.
+    /// Calls the SDK bridge's void method of that name; the methods listed take no argument, so arg goes unused.
     /// </summary>
     public static void callSDKVoidMethod(AndroidProxyMethodName method, string arg)
     {
-        System.Reflection.MethodInfo info = UNITY2SDK.instance.GetType().GetMethod(method.ToString());
-        info.Invoke(UNITY2SDK.instance, info.GetParameters().Length == 0 ? null : new object[] { arg });
+        UNITY2SDK.instance.GetType().GetMethod(method.ToString()).Invoke(UNITY2SDK.instance, null);
     }
 }

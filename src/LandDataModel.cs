@@ -111,10 +111,9 @@ public class LandDataModel : Singleton<LandDataModel>
         IOHelper.Read<LandDataStorage>(ref mStorage, false);
     }
 
-    // Saves the lands' crops for this player, with the time.
+    // Saves the lands' crops for this player.
     public void StorgeData()
     {
-        mStorage.SaveTime = DataUtil.GetUnixTime();
         mStorage.BuildDataDic = new Dictionary<int, BuildData>(BuildDataDic);
         IOHelper.Save<LandDataStorage>(mStorage, false);
     }
@@ -171,6 +170,5 @@ public class BuildData
 [Serializable]
 public class LandDataStorage
 {
-    public long SaveTime;
     public Dictionary<int, BuildData> BuildDataDic = new Dictionary<int, BuildData>();
 }

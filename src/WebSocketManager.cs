@@ -46,15 +46,9 @@ public class WebSocketManager : Singleton<WebSocketManager>
         }
     }
 
-    /// <summary>
-    /// Takes the current login token for the next connection, closing a link opened with another.
-    /// </summary>
+    /// <summary>Takes the current login token for the next connection's header.</summary>
     public void InitHead()
     {
-        if (socket != null && headToken != NetUtil.UserToken)
-        {
-            Close();
-        }
         headToken = NetUtil.UserToken;
     }
 
