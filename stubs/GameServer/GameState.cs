@@ -6,8 +6,8 @@ using System.Text.RegularExpressions;
 
 namespace GameServer
 {
-    /// <summary>A request the server refuses: answered with code (0 unless given) and msg.</summary>
-    sealed class ApiError(string msg, int code = 0) : Exception(msg) { public int Code = code; }
+    /// <summary>A request the server refuses: answered with code 0 and msg.</summary>
+    sealed class ApiError(string msg) : Exception(msg);
 
     sealed class GameState
     {
@@ -71,7 +71,7 @@ namespace GameServer
         public JsonNode Call(string route, string token, JsonObject q)
         {
             var (auth, fn) = api[route];
-            if (auth && !TokenValid(token)) throw new ApiError("登录已失效，请重新登录", 401);
+            if (auth && !TokenValid(token)) throw new ApiError("登录已失效，请重新登录");
             this.token = token;
             Msg = "";
             return fn(q);
@@ -89,11 +89,8 @@ namespace GameServer
         }
 
         // ---- login ----
-        JsonNode Login()
-        {
-            // The user's session token, kept (as a real server keeps it) across restarts of this stand-in.
-            return new JsonObject { ["userinfo"] = user.DeepClone() };
-        }
+        // The seed user with its session token, the same across restarts of this stand-in.
+        JsonNode Login() => new JsonObject { ["userinfo"] = user.DeepClone() };
 
         JsonNode GetCode(JsonObject q)
         {

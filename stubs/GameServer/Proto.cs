@@ -56,9 +56,8 @@ namespace GameServer
             return v > 0 ? v.ToString() : "1";
         }
 
-        /// <summary>The URL's version is the total version "app.asset" (e.g. 0.0.1.2): its folder is the asset part, or the whole name if such a folder exists.</summary>
-        public static string Dir(string root, string version, string platform) =>
-            Path.Combine(root, Directory.Exists(Path.Combine(root, version)) ? version : version.Split('.')[^1], platform);
+        /// <summary>The URL's version is the total version "app.asset" (e.g. 0.0.1.2): its folder is the asset part.</summary>
+        public static string Dir(string root, string version, string platform) => Path.Combine(root, version.Split('.')[^1], platform);
 
         public static int UpdateBinSize(string root, string version) =>
             Directory.Exists(Dir(root, version, "Android")) ? UpdateBin(Dir(root, version, "Android")).Length : 0;

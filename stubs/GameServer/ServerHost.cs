@@ -55,7 +55,7 @@ namespace GameServer
             lock (state)
             {
                 try { var data = state.Call(route, ctx.Request.Headers["token"], q); return Answer(1, state.Msg, data); }
-                catch (ApiError e) { return Answer(e.Code, e.Message, new JsonObject()); }
+                catch (ApiError e) { return Answer(0, e.Message, new JsonObject()); }
             }
         }
 
