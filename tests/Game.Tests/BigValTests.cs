@@ -3,10 +3,7 @@ using Xunit;
 
 public class BigValTests
 {
-    static BigValTests()
-    {
-        BigVal.Uints = new List<string> { "", "K", "M", "B" };
-    }
+    public BigValTests() => BigVal.Uints = new List<string> { "", "K", "M", "B" };
 
     [Fact]
     public void ArithmeticCarriesAcrossScalesAndPrintsWithTheUnitTable()

@@ -130,8 +130,7 @@ public class FarmTests : GameTest
     [Fact]
     public void LocalDataDeleteRemovesTheDownloadedDataAndItsRecord()
     {
-        BootStartScene();
-        RunUntil(() => UIManager.GetInstance.getTopPanelType() == UIPanelTypeEnum.LoginPanel);
+        BootToLogin();
         Directory.CreateDirectory(Persistent + "/Android/data/stages");
         File.WriteAllText(Persistent + "/Android/data/stages/stage1", "x");
         Define.DownLoadingFileVersionJson["stages/stage1"] = "2";

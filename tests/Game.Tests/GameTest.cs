@@ -4,6 +4,8 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using GameServer;
+using MG004;
+using MG004.Lib;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -19,6 +21,7 @@ public abstract class GameTest : IDisposable
 {
     protected readonly ServerHost Server;
     protected readonly string Persistent;
+    TextWriter stdout, stderr;
 
     protected GameTest(string resourceRoot = null)
     {
@@ -27,6 +30,7 @@ public abstract class GameTest : IDisposable
         string host = Server.BaseUrl;
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Persistent);
         Environment.SetEnvironmentVariable("GAME_HOST", host);
+        Environment.SetEnvironmentVariable("GAME_APP_VERSION", null);
         Environment.SetEnvironmentVariable("UNITY_URL_MAP", string.Join(";",
             new[] { "https://assets.example", "https://enapi.game-api.example", "https://enapi2.game-api.example", "http://api.example", "http://api2.example", "https://static.example" }
             .Select(from => from + "=" + host)));
@@ -39,6 +43,33 @@ public abstract class GameTest : IDisposable
     {
         EngineLoop.RegisterScene("Start", StartScene.Build);
         SceneManager.LoadSceneAsync("Start");
+    }
+
+    /// <summary>Boots (BootStartScene) until the login panel is on top.</summary>
+    protected static void BootToLogin()
+    {
+        BootStartScene();
+        RunUntil(() => UIManager.GetInstance.getTopPanelType() == UIPanelTypeEnum.LoginPanel);
+    }
+
+    /// <summary>Pushes a panel through UIManager (its bundle loaded) and returns it once on top and started.</summary>
+    protected static T Push<T>(UIPanelTypeEnum type) where T : BasePanel
+    {
+        BasePanel panel = null;
+        EngineLoop.Post(() => DelayedTask.Instance.StartCoroutine(UIManager.GetInstance.PushPanel(type, DataLocation.Lobby, p => panel = p)));
+        RunUntil(() => panel != null);
+        EngineLoop.Step(0.02f);
+        return (T)panel;
+    }
+
+    /// <summary>From now to the test's end, the console (Debug.Log and LogError) goes to the returned writer.</summary>
+    protected StringWriter CaptureLog()
+    {
+        (stdout, stderr) = (Console.Out, Console.Error);
+        var log = new StringWriter();
+        Console.SetOut(TextWriter.Synchronized(log));
+        Console.SetError(Console.Out);
+        return log;
     }
 
     /// <summary>Steps the loop (50 frames a game second) until done, or fails after timeoutSeconds of real time.</summary>
@@ -61,6 +92,7 @@ public abstract class GameTest : IDisposable
 
     public virtual void Dispose()
     {
+        if (stdout != null) { Console.SetOut(stdout); Console.SetError(stderr); }
         EngineLoop.Reset();
         Server.StopAsync().GetAwaiter().GetResult();
         try { Directory.Delete(Persistent, true); } catch (IOException) { }

@@ -1,5 +1,4 @@
 using MG004;
-using MG004.Lib;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
@@ -7,16 +6,6 @@ using static FarmTests;
 
 public class HappyLandTests : GameTest
 {
-    /// <summary>Pushes a panel through UIManager (its bundle loaded) and returns it once on top and started.</summary>
-    static T Push<T>(UIPanelTypeEnum type) where T : BasePanel
-    {
-        BasePanel panel = null;
-        DelayedTask.Instance.StartCoroutine(UIManager.GetInstance.PushPanel(type, DataLocation.Lobby, p => panel = p));
-        RunUntil(() => panel != null);
-        EngineLoop.Step(0.02f);
-        return (T)panel;
-    }
-
     static UIPanelTypeEnum Top() => UIManager.GetInstance.getTopPanelType();
 
     [Fact]

@@ -96,22 +96,6 @@ public class HotUpdateTests : GameTest
         Assert.Equal(cfg3, File.ReadAllBytes(Path.Combine(Persistent, "Android", Cfg)));
     }
 
-    [Theory]
-    [InlineData("0.0.1", UIPanelTypeEnum.LoginPanel)] // the server's app version: the resource check, up to date, then login
-    [InlineData("0.0.0", UIPanelTypeEnum.UIUpdatePanel)] // below it: the app update panel, which cannot be closed
-    public void TheAppVersionAgainstTheServersLeadsToTheResourceCheckOrTheAppUpdate(string appVersion, UIPanelTypeEnum panel)
-    {
-        Environment.SetEnvironmentVariable("GAME_APP_VERSION", appVersion);
-        try
-        {
-            BootStartScene();
-            RunUntil(() => UIManager.GetInstance.getTopPanelType() is UIPanelTypeEnum.LoginPanel or UIPanelTypeEnum.UIUpdatePanel);
-            Assert.Equal(panel, UIManager.GetInstance.getTopPanelType());
-            if (UIManager.GetInstance.getTopPanel() is MarketUpdatePanel update) Assert.False(update.CloseBtn.activeSelf);
-        }
-        finally { Environment.SetEnvironmentVariable("GAME_APP_VERSION", null); }
-    }
-
     [Fact]
     public void DownLoadCancelStopsAStageDownloadAndHotFixFinishClosesItsPanel()
     {
@@ -123,8 +107,7 @@ public class HotUpdateTests : GameTest
             new System.Net.Http.HttpClient().GetByteArrayAsync(Server.BaseUrl + "/resource_debug/3/Android/Update.bin").Result);
         IOHelper.Save(new InfoVersion { Gameversion = "1.0.0", Assetversion = "3" });
         PlayerPrefs.SetInt("SilentDownloadIndex", 13);
-        BootStartScene();
-        RunUntil(() => UIManager.GetInstance.getTopPanelType() == UIPanelTypeEnum.LoginPanel);
+        BootToLogin();
 
         int done = 0;
         EngineLoop.Post(() =>

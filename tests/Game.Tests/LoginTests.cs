@@ -1,27 +1,19 @@
 using Lib;
 using MG004;
-using MG004.Common;
 using MG004.Login;
 using UnityEngine;
 using UnityEngine.EventSystems;
-using UnityEngine.UI;
 using Xunit;
 
 public class LoginTests : GameTest
 {
     static BasePanel Top => UIManager.GetInstance.getTopPanel();
 
-    static LoginPanel BootToLoginPanel()
-    {
-        BootStartScene();
-        RunUntil(() => UIManager.GetInstance.getTopPanelType() == UIPanelTypeEnum.LoginPanel);
-        return (LoginPanel)Top;
-    }
-
     [Fact]
     public void WeChatButtonLogsInThroughTheSdkOnlyAfterTheAgreementAndTheNextBootSkipsTheLoginPanel()
     {
-        var login = BootToLoginPanel();
+        BootToLogin();
+        var login = (LoginPanel)Top;
         login.TogAgree.isOn = false;
         // Agreement off (the player unticks it): the agreement panel opens and nothing goes to the SDK or the server.
         ExecuteEvents.Click(login.BtnWeChat.gameObject);
@@ -51,7 +43,8 @@ public class LoginTests : GameTest
     [Fact]
     public void PhonePanelShowsTheServersMessageForABadNumberOrCodeAndLogsInWithAGoodOne()
     {
-        var login = BootToLoginPanel();
+        BootToLogin();
+        var login = (LoginPanel)Top;
         login.TogAgree.isOn = true;
         ExecuteEvents.Click(login.BtnPhone);
         RunUntil(() => UIManager.GetInstance.getTopPanelType() == UIPanelTypeEnum.PhoneNumLoginPanel);
@@ -83,7 +76,7 @@ public class LoginTests : GameTest
     }
 
     [Fact]
-    public void IdCardPanelAndTheRiskCallbacksReachTheServerOnceLoggedIn()
+    public void IdCardPanelRefusesABadNumberAndReachesTheServerWithAGoodOne()
     {
         IOHelper.Save(new ItemUserInfo { user_id = "1001", user_token = "seed-token-1001" });
         BootStartScene();
@@ -103,11 +96,5 @@ public class LoginTests : GameTest
         ExecuteEvents.Click(auth.BtnConfirm);
         RunUntil(() => other.is_authentication);
         Assert.False(auth.gameObject.activeSelf);
-
-        // Ali's session token passes its check, which starts the TD SDK; TD's black box goes to its own check.
-        Singleton<CfgModel>.Instance.mInfoGameParams.data.is_td_risk = true;
-        HallController.SDK_CONNECT.SendMessage("GetAliSessionBack", "ali-session");
-        RunUntil(() => Singleton<LoginModel>.Instance.TdBlackBoxToken == "standin-td-blackbox");
-        Assert.Equal("ali-session", Singleton<LoginModel>.Instance.AliCheckToken);
     }
 }

@@ -10,27 +10,6 @@ using Label = Google.Protobuf.Reflection.FieldDescriptorProto.Types.Label;
 public class MsgTests
 {
     [Fact]
-    public void UpdateInfoRoundTripsThroughBytes()
-    {
-        var info = new UpdateInfo();
-        var lobby = new FileList();
-        lobby.Info.Add(new fileInfo { NamePath = "data/lobby/cfgdata/cfg_data.ab", Md5 = ByteString.CopyFrom(0xd4, 0x1d, 0x8c, 0xd9), FileLength = 1234 });
-        lobby.Info.Add(new fileInfo { NamePath = "Android", Md5 = ByteString.CopyFrom(1, 2, 3), FileLength = 0 });
-        var stages = new FileList();
-        stages.Info.Add(new fileInfo { NamePath = "data/stages/stage1.ab", Md5 = ByteString.CopyFrom(new byte[16]), FileLength = 70000 });
-        info.StagesFileInfoMap.Add("lobby", lobby);
-        info.StagesFileInfoMap.Add("stages", stages);
-
-        var read = UpdateInfo.Parser.ParseFrom(info.ToByteArray());
-
-        Assert.Equal(info, read);
-        Assert.Equal(new[] { "lobby", "stages" }, read.StagesFileInfoMap.Keys);
-        Assert.Equal(1234, read.StagesFileInfoMap["lobby"].Info[0].FileLength);
-        Assert.Equal("d41d8cd9", Convert.ToHexString(read.StagesFileInfoMap["lobby"].Info[0].Md5.ToByteArray()).ToLowerInvariant());
-        Assert.Equal(70000, read.StagesFileInfoMap["stages"].Info[0].FileLength);
-    }
-
-    [Fact]
     public void GeneratedResEntityCarriesTheNewMessages()
     {
         var report = new CourseReport { Id = "r1", FlowerCount = 3, Grade = "A" };

@@ -9,8 +9,7 @@ public class NetTests : GameTest
     [Fact]
     public void WithTheServerGoneALoginShowsTheNetworkFailureAndFreesItsButton()
     {
-        BootStartScene();
-        RunUntil(() => UIManager.GetInstance.getTopPanelType() == UIPanelTypeEnum.LoginPanel);
+        BootToLogin();
         LoginPanel login = (LoginPanel)UIManager.GetInstance.getTopPanel();
         Server.StopAsync().GetAwaiter().GetResult();
 

@@ -12,29 +12,9 @@ using Xunit;
 // Job 10: the SDK bridge's native callbacks, sent as the device sends them to "(SDK_CONNECT)".
 public class SdkTests : GameTest
 {
-    readonly StringWriter log = new StringWriter();
-    readonly TextWriter stdout = Console.Out, stderr = Console.Error;
+    readonly StringWriter log;
 
-    public SdkTests()
-    {
-        var w = TextWriter.Synchronized(log);
-        Console.SetOut(w);
-        Console.SetError(w);
-    }
-
-    public override void Dispose()
-    {
-        Console.SetOut(stdout);
-        Console.SetError(stderr);
-        Environment.SetEnvironmentVariable("GAME_APP_VERSION", null);
-        base.Dispose();
-    }
-
-    static void Boot()
-    {
-        BootStartScene();
-        RunUntil(() => UIManager.GetInstance.getTopPanelType() == UIPanelTypeEnum.LoginPanel);
-    }
+    public SdkTests() => log = CaptureLog();
 
     static void Native(string method, string arg) => GameObject.Find("(SDK_CONNECT)").SendMessage(method, arg);
 
@@ -49,7 +29,7 @@ public class SdkTests : GameTest
     [Fact]
     public void RewardAdAnswersReachAdControllersRewardOrErrorCallbackOnce()
     {
-        Boot();
+        BootToLogin();
         var btn = new GameObject("Btn");
         var image = btn.AddComponent<Image>();
         var rewards = new List<string>();
@@ -81,7 +61,7 @@ public class SdkTests : GameTest
     [Fact]
     public void LoginUploadDeviceIdAndPushCallbacksPostOrKeepWhatTheyCarry()
     {
-        Boot();
+        BootToLogin();
         var posted = Listen(eGameLogicEventType.CloseOneKeyLoginPanel, eGameLogicEventType.HeadIconUpLoadObsSuccess, eGameLogicEventType.ObsUpLoadFail);
         var sdk = UNITY2SDK.instance;
         log.GetStringBuilder().Clear();
@@ -115,7 +95,7 @@ public class SdkTests : GameTest
     [Fact]
     public void RiskTokensFromTheDeviceAreKeptAndCheckedWithTheServer()
     {
-        Boot();
+        BootToLogin();
         NetUtil.UserToken = "seed-token-1001";
         CfgModel.Instance.mInfoGameParams.data.is_td_risk = true; // the server's switch for the TD check
 
@@ -127,12 +107,13 @@ public class SdkTests : GameTest
     }
 
     [Fact]
-    public void NativeApkDownloadProgressFillsTheUpdatePanel()
+    public void AnOlderAppGetsTheUnclosableUpdatePanelThatTheNativeApkDownloadFills()
     {
         Environment.SetEnvironmentVariable("GAME_APP_VERSION", "0.0.0"); // older than the server's app
         BootStartScene();
         RunUntil(() => UIManager.GetInstance.getTopPanelType() == UIPanelTypeEnum.UIUpdatePanel);
         var panel = (MarketUpdatePanel)UIManager.GetInstance.getTopPanel();
+        Assert.False(panel.CloseBtn.activeSelf);
 
         ExecuteEvents.Click(panel.UpdateBtn);
         Assert.False(panel.UpdateBtn.activeSelf);

@@ -21,27 +21,18 @@ public class UiTests : GameTest
     static UIManager UI => UIManager.GetInstance;
 
     // Boots to the login panel; the task panel's bundle is then replaced by a SortProbePanel one.
-    void BootToLogin()
+    void BootWithProbePanel()
     {
-        BootStartScene();
-        RunUntil(() => UI.getTopPanelType() == UIPanelTypeEnum.LoginPanel);
+        BootToLogin();
         string probe = Path.Combine(Persistent, "Android/data/lobby/panel/task/taskpanel.ab");
         Directory.CreateDirectory(Path.GetDirectoryName(probe));
         File.WriteAllText(probe, "prefab Canvas SortProbePanel");
     }
 
-    static T Push<T>(UIPanelTypeEnum type) where T : BasePanel
-    {
-        BasePanel got = null;
-        EngineLoop.Post(() => DelayedTask.Instance.StartCoroutine(UI.PushPanel(type, DataLocation.Lobby, p => got = p)));
-        Assert.True(EngineLoop.RunUntil(() => got != null), "push " + type);
-        return (T)got;
-    }
-
     [Fact]
     public void PushedPanelsStackTheirSortOrdersAndHidingOrDestroyingUnwindsThem()
     {
-        BootToLogin();
+        BootWithProbePanel();
         int d = UI.getCurrMaxDepth();
         var probe = Push<SortProbePanel>(UIPanelTypeEnum.UITaskPanel);
         Assert.Equal((d, d + 5, d + 2, d + 5), (probe.GetComponent<Canvas>().sortingOrder, probe.inner.sortingOrder, probe.fx.sortingOrder, probe.curMaxDepth));
@@ -69,7 +60,7 @@ public class UiTests : GameTest
     [Fact]
     public void PreloadedPanelPrefabsStayPooledUntilStartLoadingUnloadsThem()
     {
-        BootToLogin();
+        BootWithProbePanel();
         const string path = "data/lobby/panel/task/taskpanel";
         int finished = 0;
         EngineLoop.Post(() => DelayedTask.Instance.StartCoroutine(UI.PreloadPanel(UIPanelTypeEnum.UITaskPanel, DataLocation.Lobby, () => finished++)));
@@ -91,7 +82,7 @@ public class UiTests : GameTest
     [Fact]
     public void WaitingPanelViewAndTipsShowOnTheRootCanvasAndCloseThemselves()
     {
-        BootToLogin();
+        BootWithProbePanel();
         // HallController's Show loaded the overlay hidden; a PlayAd wait hides it after 10 s and reports the cancel.
         Assert.False(WaitingPanel.instance.gameObject.activeSelf);
         int cancelled = 0;

@@ -12,22 +12,14 @@ using Xunit;
 // Job 9: user info over the WebSocket, and the main-thread dispatch of what comes back.
 public class UserInfoNetTests : GameTest
 {
-    readonly StringWriter log = new StringWriter();
-    readonly TextWriter stdout = Console.Out;
+    readonly StringWriter log;
 
-    public UserInfoNetTests() => Console.SetOut(TextWriter.Synchronized(log));
-
-    public override void Dispose()
-    {
-        Console.SetOut(stdout);
-        base.Dispose();
-    }
+    public UserInfoNetTests() => log = CaptureLog();
 
     [Fact]
     public void InitGetAndHeartReportGoOverTheSocketAndComeBackToTheHandlersOnTheLoop()
     {
-        BootStartScene();
-        RunUntil(() => UIManager.GetInstance.getTopPanelType() == UIPanelTypeEnum.LoginPanel);
+        BootToLogin();
         NetUtil.UserToken = "seed-token-1001";
         int loop = Environment.CurrentManagedThreadId;
         ResUserInfo got = null;
