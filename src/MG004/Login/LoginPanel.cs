@@ -15,14 +15,8 @@ namespace MG004.Login
 
         public void DoSomeing()
         {
-            // Off while a WeChat login is under way (UnActiveBtn).
-            EventTriggerListener.Get(BtnWeChat.gameObject).onClick = (go) =>
-            {
-                if (BtnWeChat.raycastTarget)
-                {
-                    CheckAgree(WeChatLogin);
-                }
-            };
+            // Taps do not reach it while a WeChat login is under way (UnActiveBtn).
+            EventTriggerListener.Get(BtnWeChat.gameObject).onClick = (go) => CheckAgree(WeChatLogin);
             EventTriggerListener.Get(BtnPhone).onClick = (go) => CheckAgree(Singleton<LoginController>.Instance.ShowPhoneNumPanel);
             ActiveBtn();
         }

@@ -25,10 +25,6 @@ namespace MG004.Login
         // The button stays off until the server answers; LoginNet re-enables it on failure.
         private void OnGetCodeClick(GameObject go)
         {
-            if (!BtnGetCode.raycastTarget)
-            {
-                return;
-            }
             BtnGetCode.raycastTarget = false;
             Singleton<LoginNet>.Instance.LoginGetPhoneCode(PhoneText.text, 0, BtnGetCode);
         }

@@ -27,11 +27,12 @@ namespace UnityEngine.EventSystems
         /// <summary>
         /// A tap on go: OnPointerDown and OnPointerUp go to the nearest object (go or a parent) with a down
         /// handler (else a click handler); OnPointerClick follows when that is also the nearest click handler.
-        /// Returns whether a click was delivered; false for null or inactive objects.
+        /// Returns whether a click was delivered; false for null or inactive objects, and for a Graphic that is
+        /// no raycast target (the tap does not hit it).
         /// </summary>
         public static bool Click(GameObject go)
         {
-            if (go == null || !go.activeInHierarchy) return false;
+            if (go == null || !go.activeInHierarchy || go.GetComponent<UI.Graphic>() is UI.Graphic g && !g.raycastTarget) return false;
             var data = new PointerEventData();
             var press = Target<IPointerDownHandler>(go) ?? Target<IPointerClickHandler>(go);
             Execute<IPointerDownHandler>(press, h => h.OnPointerDown(data));
