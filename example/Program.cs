@@ -1,5 +1,5 @@
 // The host's part of the game (what Unity's player and the Start scene give the scripts): builds the
-// Start scene's objects and runs the player loop until Application.Quit or `--seconds N`.
+// Start and MainGameMap scenes' objects and runs the player loop until Application.Quit or `--seconds N`.
 using System.Globalization;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -23,6 +23,22 @@ public static class StartScene
         hall.SetActive(true);
     }
 
+    /// <summary>The MainGameMap scene: a Canvas with its scaler, and under it the MainUIPanel with its explore Bird.</summary>
+    public static void BuildMainGameMap()
+    {
+        GameObject canvas = new GameObject("Canvas");
+        canvas.AddComponent<Canvas>();
+        canvas.AddComponent<CanvasScaler>();
+        GameObject main = new GameObject("MainUIPanel"), bird = new GameObject("Bird");
+        main.transform.SetParent(canvas.transform, false);
+        bird.AddComponent<Image>().transform.SetParent(main.transform, false);
+        bird.SetActive(false); // hidden until it flies in (MainUIPanel.StartFly)
+        // Inactive while the serialized field is set, so Awake sees it.
+        main.SetActive(false);
+        main.AddComponent<MainUIPanel>().Bird = bird;
+        main.SetActive(true);
+    }
+
     public static void Main(string[] args)
     {
         double seconds = double.PositiveInfinity;
@@ -40,6 +56,7 @@ public static class StartScene
                 Debug.Log("[host] tapped " + taps.Dequeue());
         };
         EngineLoop.RegisterScene("Start", Build);
+        EngineLoop.RegisterScene("MainGameMap", BuildMainGameMap);
         SceneManager.LoadSceneAsync("Start");
         EngineLoop.Run(seconds);
     }

@@ -50,6 +50,7 @@ public class AndroidSDK : UNITY2SDK
         // All other calls rely on this field, so initNode must run first. The version is read
         // before base.initNode so that it is already set there.
         currentActivity = jc.GetStatic<AndroidJavaObject>("currentActivity");
+        STVoiceActivity = currentActivity3 = permissionActivity = currentActivity;
         Define.CurAppVersion = GetCurAppVersion();
         base.initNode();
     }

@@ -1,6 +1,7 @@
 // Stand-in for Unity's Android bridge (AndroidJavaObject, AndroidJavaClass): a plain device that answers by method
 // name and, where the native side replies by UnitySendMessage, sends that reply to "(SDK_CONNECT)" on the loop.
 using System;
+using System.IO;
 using System.Text.Json;
 
 namespace UnityEngine
@@ -46,6 +47,7 @@ namespace UnityEngine
                 case "InitTdFk": Send("GetTdBlackBoxBack", Arg(0) + ",standin-td-blackbox"); break;
                 case "pushMessage": Send("pushMessageCallback", Json(new { code = 1, message = "" })); break;
                 case "uploadResources": Send("uploadResourcesCallback", Json(new { code = 1, urlName = Arg(1), customizeStr = Arg(2) })); break;
+                case "TakePhoto": case "TakePhotoLibory": Send("PicCallFunc", Picture(m + ".png")); break;
                 case "downLoadApk": Send("UpdateDownloadUpdate", "0.5"); Send("UpdateDownloadUpdate", "1"); break;
                 default:
                     if (Array.IndexOf(push, m) >= 0) Send("modifyPushConfigCallback", Json(new { code = 1, msg = m + " success", type = Array.IndexOf(push, m) + 1 }));
@@ -59,6 +61,13 @@ namespace UnityEngine
         static void Reward(string callback, string adsId)
         {
             foreach (var state in new[] { "5", "2", "4" }) Send(callback, state + "," + adsId + "," + adsId);
+        }
+
+        // The picture taken or picked (blank here), saved under persistentDataPath; the phone answers with its name there.
+        static string Picture(string name)
+        {
+            File.WriteAllBytes(Path.Combine(Application.persistentDataPath, name), new Texture2D(8, 8).EncodeToPNG());
+            return name;
         }
 
         static void Send(string method, string arg) => EngineLoop.Post(() => GameObject.Find(Sdk)?.SendMessage(method, arg));

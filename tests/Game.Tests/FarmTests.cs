@@ -10,7 +10,6 @@ using MG004.UserInfo;
 using Newtonsoft.Json;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityEngine.UI;
 using Xunit;
 
 public class FarmTests : GameTest
@@ -19,21 +18,13 @@ public class FarmTests : GameTest
 
     /// <summary>
     /// Boots as the seed user returning with a saved login (guide done): the land loads and the main map,
-    /// built here as its engine scene would be (a Canvas and the MainUIPanel with its bird), is entered.
+    /// built by the host as its engine scene would be (StartScene.BuildMainGameMap), is entered.
     /// </summary>
     internal static void EnterMap()
     {
         IOHelper.Save(new ItemUserInfo { user_id = "1001", user_token = "seed-token-1001" });
         IOHelper.Save(new UserInfoStorage { GuildStep = 9 });
-        EngineLoop.RegisterScene("MainGameMap", () =>
-        {
-            new GameObject("Canvas").AddComponent<CanvasScaler>();
-            GameObject main = new GameObject("MainUIPanel"), bird = new GameObject("Bird");
-            bird.AddComponent<Image>();
-            main.SetActive(false);
-            main.AddComponent<MainUIPanel>().Bird = bird;
-            main.SetActive(true);
-        });
+        EngineLoop.RegisterScene("MainGameMap", StartScene.BuildMainGameMap);
         BootStartScene();
         RunUntil(() => SceneManager.GetActiveScene().name == "MainGameMap" && MainUIControl.Instance.MainUi != null);
     }

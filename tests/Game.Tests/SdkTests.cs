@@ -93,6 +93,30 @@ public class SdkTests : GameTest
     }
 
     [Fact]
+    public void PermissionChecksRequestsAndTheCameraReachTheDeviceAndAnswer()
+    {
+        BootToLogin();
+        var sdk = UNITY2SDK.instance;
+        var posted = Listen(eGameLogicEventType.ExitCameraToUnity, eGameLogicEventType.TryUseCameraHeadIcon);
+        var results = new List<string>();
+        EngineLoop.Post(() =>
+        {
+            sdk.StartCoroutine(sdk.Check(PermissionTypes.Camera, r => results.Add("camera:" + r)));
+            sdk.StartCoroutine(sdk.Request(PermissionTypes.Mic, r => results.Add("mic:" + r)));
+            sdk.StartCoroutine(sdk.Request(PermissionTypes.Storage, r => results.Add("storage:" + r))); // refused: Mic waits
+            sdk.OpenCamera();
+        });
+        RunUntil(() => results.Count == 2 && posted.Count == 2);
+        RunFor(0.2f);
+
+        Assert.Equal(new[] { "camera:True", "mic:True" }, results);
+        Assert.Contains("PermissionPluginForAndroid request running !", log.ToString());
+        Assert.Equal(eGameLogicEventType.ExitCameraToUnity, posted[0].Item1);
+        Assert.Equal(eGameLogicEventType.TryUseCameraHeadIcon, posted[1].Item1);
+        Assert.True(File.Exists((string)posted[1].Item2));
+    }
+
+    [Fact]
     public void RiskTokensFromTheDeviceAreKeptAndCheckedWithTheServer()
     {
         BootToLogin();
