@@ -51,7 +51,7 @@ public class BigVal
     /// </summary>
     public BigVal(BigVal bigVal)
     {
-        _num = double.Parse(bigVal.Num);
+        _num = bigVal._num;
         _scale = bigVal.Scale;
         Negative = bigVal.Negative;
     }
@@ -67,12 +67,13 @@ public class BigVal
         {
             CutNumber();
             int tempScale = Convert.ToInt32(_scale);
-            // A scale past the last suffix is shown with the last suffix.
+            // A scale past the last suffix is shown as 999.999 with the last suffix; the value stays.
+            double num = _num;
             if (tempScale > Uints.Count - 1)
-                _num = 999.999;
+                num = 999.999;
             int uintScale = tempScale > Uints.Count - 1 ? Uints.Count - 1 : tempScale;
             string uint_str = Uints[uintScale];
-            word = _num.ToString("0.##") + uint_str;
+            word = num.ToString("0.##") + uint_str;
         }
 
         return word;
@@ -97,7 +98,7 @@ public class BigVal
         {
             if (_num != 0)
             {
-                while (GetIntPart(_num) == "0")
+                while (GetIntPart(_num) == "0" && _scale > 0)
                 {
                     _scale--;
                     _num *= 1000;
@@ -361,7 +362,7 @@ public class BigVal
 
     public override int GetHashCode()
     {
-        return base.GetHashCode();
+        return _num.GetHashCode() ^ _scale.GetHashCode();
     }
 
     public override bool Equals(object obj)
@@ -439,6 +440,8 @@ public class BigVal
 
     public static bool operator ==(BigVal tempLeft, BigVal tempRight)
     {
+        if (ReferenceEquals(tempLeft, null) || ReferenceEquals(tempRight, null))
+            return ReferenceEquals(tempLeft, tempRight);
         BigVal left = new BigVal(tempLeft);
         BigVal right = new BigVal(tempRight);
         if (left._scale > right._scale)
@@ -455,6 +458,8 @@ public class BigVal
 
     public static bool operator !=(BigVal tempLeft, BigVal tempRight)
     {
+        if (ReferenceEquals(tempLeft, null) || ReferenceEquals(tempRight, null))
+            return !ReferenceEquals(tempLeft, tempRight);
         BigVal left = new BigVal(tempLeft);
         BigVal right = new BigVal(tempRight);
         if (left._scale > right._scale)
@@ -483,12 +488,12 @@ public class BigVal
     }
 
     /// <summary>
-    /// Strips digits and the characters '+', '.' and '*' to get the suffix. An unknown suffix maps
+    /// Strips digits and the characters '+', '-', '.' and '*' to get the suffix. An unknown suffix maps
     /// to the largest index.
     /// </summary>
     public static int GetUnit(string a)
     {
-        string unitString = Regex.Replace(a, "[\\d+.*]", "");
+        string unitString = Regex.Replace(a, "[\\d+.*-]", "");
         int unit = 0;
         if (Uints.Contains(unitString))
         {
@@ -510,7 +515,7 @@ public class BigVal
 
     public static string GetStrUnit(string a)
     {
-        return Regex.Replace(a, "[\\d+.*]", "");
+        return Regex.Replace(a, "[\\d+.*-]", "");
     }
 
     public static double GetRealNum(BigVal a)
@@ -519,19 +524,19 @@ public class BigVal
     }
 
     /// <summary>
-    /// When the suffix index is above 0, only digits, '+', '.' and '*' are parsed. Otherwise the
+    /// When the suffix index is above 0, only digits, '+', '-', '.' and '*' are parsed. Otherwise the
     /// whole string is parsed.
     /// </summary>
-    public static float GetRealNum(string num)
+    public static double GetRealNum(string num)
     {
-        string tempNum = Regex.Replace(num, @"[^\d+.*]", "");
+        string tempNum = Regex.Replace(num, @"[^\d+.*-]", "");
         if (GetUnit(num) > 0)
         {
-            return float.Parse(tempNum);
+            return double.Parse(tempNum);
         }
         else
         {
-            return float.Parse(num);
+            return double.Parse(num);
         }
     }
 

@@ -26,4 +26,16 @@ public class BigValTests
         Assert.Equal(3, BigVal.GetUnit("7Q"));
         Assert.EndsWith("B", new BigVal(5, 5).ToString());
     }
+
+    [Fact]
+    public void PrintingParsingAndResiduesKeepTheValue()
+    {
+        BigVal past = new BigVal(5, 5);
+        past.ToString();
+        Assert.Equal("5", past.Num);
+        Assert.Equal("0", (new BigVal(1.0000001, 1) - new BigVal(1000)).ToString());
+        BigVal negative = BigVal.ToMap(new BigVal(-1500).ToString());
+        Assert.Equal("-1.5", negative.Num);
+        Assert.Equal(1, negative.Scale);
+    }
 }
