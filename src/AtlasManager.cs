@@ -137,7 +137,8 @@ public class AtlasManager : Singleton<AtlasManager>
             AtlasDic[AtlasName] = sa;
         }
 
-        Sprite sp = sa.GetSprite(SpriteName);
+        // sa is null when the atlas does not exist or is not an atlas; the next name is tried then.
+        Sprite sp = null == sa ? null : sa.GetSprite(SpriteName);
         if (null == sp && findTimes < 5)
         {
             //进入这个分枝的时候就需要用原始的FindAtlasName

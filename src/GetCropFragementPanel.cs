@@ -123,8 +123,8 @@ public class GetCropFragementPanel : BasePanel
                 GetFragemDKPos(leve, progress + 1);
                 ShiZi.transform.parent.gameObject.SetActive(true);
                 JingZi.transform.parent.gameObject.SetActive(false);
-                // The cross overlay hides once progress is 4, which is the full 4-slot grid.
-                ShiZi.gameObject.SetActive(!(progress == 4));
+                // The cross overlay hides once the new fragment fills the last of the 4 slots.
+                ShiZi.gameObject.SetActive(!(progress + 1 == 4));
                 for (int i = 0; i < SuoArr.Length; i++)
                 {
                     // Locks stay on for slots beyond the current progress; SuoXiaoshi later
@@ -146,8 +146,8 @@ public class GetCropFragementPanel : BasePanel
                 GetFragemDKPos(leve, progress + 1);
                 ShiZi.transform.parent.gameObject.SetActive(false);
                 JingZi.transform.parent.gameObject.SetActive(true);
-                // The mirror overlay hides once progress is 9, the full 9-slot grid.
-                JingZi.gameObject.SetActive(!(progress == 9));
+                // The mirror overlay hides once the new fragment fills the last of the 9 slots.
+                JingZi.gameObject.SetActive(!(progress + 1 == 9));
                 for (int i = 0; i < UpperArr.Length; i++)
                 {
                     // Slots already owned show as filled; SuoXiaoshi1 later turns on the slot for
@@ -455,7 +455,7 @@ public class GetCropFragementPanel : BasePanel
                     break;
                 case 4:
                     x = -50f;
-                    y = -50f;
+                    y = 50f;
                     break;
             }
             FrageIcon.transform.localPosition = new Vector2(x, y);

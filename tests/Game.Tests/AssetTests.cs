@@ -74,8 +74,7 @@ public class AssetTests : GameTest
         Bundle("data/lobby/prefab/atlas/common.ab", "atlas\nbase");
         Bundle("data/lobby/prefab/atlas/common1.ab", "atlas\none");
         Bundle("data/lobby/prefab/atlas/common2.ab", "atlas\nstar");
-        Bundle("data/lobby/prefab/atlas/common3.ab", "atlas");
-        Bundle("data/lobby/prefab/atlas/common4.ab", "atlas");
+        Bundle("data/lobby/prefab/atlas/common3.ab", "text");
         var atlases = AtlasManager.Instance;
 
         Sprite star = null, missing = null;

@@ -80,6 +80,12 @@ public class HappyLandTests : GameTest
         ExecuteEvents.Click(panel.Btn);
         Assert.NotEqual(UIPanelTypeEnum.UIGetCropFragementPanel, Top());
         Assert.NotEqual(UIPanelTypeEnum.UICapturePanel, Top());
+
+        // The fourth fragment lands in the fourth slot of the 2x2 grid.
+        CollectModel.Instance.AddCollectFragment(101, 2);
+        panel = Push<GetCropFragementPanel>(UIPanelTypeEnum.UIGetCropFragementPanel);
+        panel.Open(101, "crop_fragment", 0);
+        Assert.Equal(new Vector3(-50, 50, 0), panel.FrageIcon.transform.localPosition);
     }
 
     [Fact]
