@@ -146,6 +146,10 @@ namespace MG004
                     // the current top.
                     IsNeedInstantiate = false; //不需要实例一个新界面
                     panel.gameObject.SetActive(true);//激活面板，使对象显示到场景中
+                    // A panel still on the stack is taken off first, its orders back to the prefab's,
+                    // so it is moved to the top once rather than added and shifted a second time.
+                    if (BasePanelList.Remove(panel))
+                        RRecoverSortOrder(panel.transform, panel.lastMaxDepth);
                     // Must be read before the panel is added to BasePanelList, so it reflects the
                     // previous top rather than this panel.
                     panel.lastMaxDepth = getCurrMaxDepth();//当预加载完所有UI的panel后，将BasePanelList中panel的curMaxDepth值设置
@@ -251,9 +255,10 @@ namespace MG004
         {
             var panel = basePanel;
             // -1 marks a panel that is not on the stack, which keeps a second push from adding it
-            // twice. lastMaxDepth is not set here.
+            // twice. lastMaxDepth keeps the offset so a pop or hide takes it off again.
             if (panel.curMaxDepth == -1)
             {
+                panel.lastMaxDepth = getCurrMaxDepth();
                 panel.curMaxDepth = RChangeSortOrder(panel.transform); //重新设置 栈顶界面 的curMaxDepth值
                 BasePanelList.Add(panel);
             }
@@ -265,9 +270,11 @@ namespace MG004
 
             if (index != -1)
             {
-                // Sorting orders are left shifted; only stack membership and the -1 marker change.
+                // Sorting orders go back by the offset the push added, so a later push starts from
+                // the prefab's values.
                 BasePanelList.RemoveAt(index);
                 basePanel.curMaxDepth = -1;
+                RRecoverSortOrder(basePanel.transform, basePanel.lastMaxDepth);
             }
         }
 
@@ -330,12 +337,20 @@ namespace MG004
         // 清空面板的时机是打开了严重的相互覆盖的界面
         public void ClearPanel()
         {
-            // Destroys every stacked panel without OnExit; the prefab cache in panelPool is kept.
+            // Destroys every stacked panel, and every hidden one still in the dictionary, without
+            // OnExit; the prefab cache in panelPool is kept.
             for (int i = BasePanelList.Count; i > 0; i--)
             {
                 if (BasePanelList[i - 1] != null)
                 {
                     GameObject.Destroy(BasePanelList[i - 1].gameObject);
+                }
+            }
+            foreach (BasePanel hidden in dicPanelBase.Values)
+            {
+                if (hidden != null)
+                {
+                    GameObject.Destroy(hidden.gameObject);
                 }
             }
             dicPanelBase.Clear();

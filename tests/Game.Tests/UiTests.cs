@@ -36,6 +36,9 @@ public class UiTests : GameTest
         int d = UI.getCurrMaxDepth();
         var probe = Push<SortProbePanel>(UIPanelTypeEnum.UITaskPanel);
         Assert.Equal((d, d + 5, d + 2, d + 5), (probe.GetComponent<Canvas>().sortingOrder, probe.inner.sortingOrder, probe.fx.sortingOrder, probe.curMaxDepth));
+        // Pushed again while shown: still one entry, shifted once.
+        Assert.Same(probe, Push<SortProbePanel>(UIPanelTypeEnum.UITaskPanel));
+        Assert.Equal((d + 5, d + 5), (probe.inner.sortingOrder, probe.curMaxDepth));
 
         var build = Push<BasePanel>(UIPanelTypeEnum.UIBuildPanel);
         Assert.Equal(d + 6, build.GetComponent<Canvas>().sortingOrder);
@@ -43,6 +46,12 @@ public class UiTests : GameTest
         // Hidden under the top: orders back to the prefab's, off the stack; pushed again it is reused above the top.
         UI.CloseWin(probe);
         Assert.False(probe.gameObject.activeSelf);
+        Assert.Equal((0, 5, 2, -1), (probe.GetComponent<Canvas>().sortingOrder, probe.inner.sortingOrder, probe.fx.sortingOrder, probe.curMaxDepth));
+        // Put on and off the stack by hand, then hidden: each takes off the offset its push added.
+        UI.OnlyPushBasePanel(probe);
+        UI.OnlyPopBasePanel(probe);
+        UI.OnlyPushBasePanel(probe);
+        UI.CloseWin(probe);
         Assert.Equal((0, 5, 2, -1), (probe.GetComponent<Canvas>().sortingOrder, probe.inner.sortingOrder, probe.fx.sortingOrder, probe.curMaxDepth));
         Assert.Same(probe, Push<SortProbePanel>(UIPanelTypeEnum.UITaskPanel));
         Assert.Equal(d + 12, probe.inner.sortingOrder);
