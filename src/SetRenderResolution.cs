@@ -12,6 +12,7 @@ public class SetRenderResolution : MonoBehaviour
 {
     public RawImage rawImage;
     public Camera rawImageCamera;
+    private RenderTexture rt;
 
     void Awake()
     {
@@ -51,7 +52,7 @@ public class SetRenderResolution : MonoBehaviour
         // For example, at a scale of 0.5 a 2400x1080 screen renders into a 1200x540 texture.
         int height = Mathf.RoundToInt(Screen.height * scale);
 
-        RenderTexture rt = new RenderTexture(width, height, 24);
+        rt = new RenderTexture(width, height, 24);
         //设置抗锯齿级别
         rt.antiAliasing = 2;
         // Camera.main must exist and be tagged MainCamera, or this throws. The main camera then
@@ -61,5 +62,11 @@ public class SetRenderResolution : MonoBehaviour
         rawImage.texture = rt;
         //开启相机
         rawImageCamera.enabled = true;
+    }
+
+    // The texture made in Awake goes with this object.
+    void OnDestroy()
+    {
+        Destroy(rt);
     }
 }

@@ -35,6 +35,7 @@ namespace MG004.Lib
             mCaptureTexture2D.ReadPixels(new Rect(mScreenPos.x, mScreenPos.y, RectWidhth, RectHeight), 0, 0);
             mCaptureTexture2D.Apply();
             byte[] bytes = mCaptureTexture2D.EncodeToPNG();
+            Object.Destroy(mCaptureTexture2D);
             // Creates the target folder first so that WriteAllBytes does not fail on a missing
             // directory.
             string directoryName = Path.GetDirectoryName(mFileName);
