@@ -581,11 +581,11 @@ public class AndroidSDK : UNITY2SDK
 
     /// <summary>
     /// progress is a fraction in text form. For example, "0.456" gives a fill of 0.456 and a label
-    /// of "45%", because the cast truncates. Non-numeric text makes float.Parse throw.
+    /// of "45%", because the cast truncates, whatever the device's locale. Non-numeric text makes float.Parse throw.
     /// </summary>
     public void UpdateDownloadUpdate(string progress)
     {
-        float hProc = float.Parse(progress);
+        float hProc = float.Parse(progress, System.Globalization.CultureInfo.InvariantCulture);
         UpdateController.Instance.GetImgProc.fillAmount = hProc;
         UpdateController.Instance.GetTxtProc.text = string.Format("{0}%", (int)(hProc * 100));
     }

@@ -114,6 +114,7 @@ namespace GameServer
             Need(q, "realname", "姓名不能为空");
             if (!Regex.IsMatch(Str(q["id_card"]), @"^\d{17}[\dXx]$")) throw new ApiError("身份证号码格式错误");
             Msg = "实名认证成功";
+            land["other_data"]["is_authentication"] = true;
             return new JsonObject();
         }
 

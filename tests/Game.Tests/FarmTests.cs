@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Net.Http;
 using Lib;
 using MG004;
 using MG004.Build;
@@ -17,13 +18,17 @@ public class FarmTests : GameTest
     const string GoldKey = "ALLGOLD1001";
 
     /// <summary>
-    /// Boots as the seed user returning with a saved login (guide done): the land loads and the main map,
+    /// Boots as the seed user returning with a saved login (guide done, ID card checked): the land loads and the main map,
     /// built by the host as its engine scene would be (StartScene.BuildMainGameMap), is entered.
     /// </summary>
     internal static void EnterMap()
     {
         IOHelper.Save(new ItemUserInfo { user_id = "1001", user_token = "seed-token-1001" });
         IOHelper.Save(new UserInfoStorage { GuildStep = 9 });
+        var check = new HttpRequestMessage(HttpMethod.Post, Environment.GetEnvironmentVariable("GAME_HOST") + "/api/index/check_idcard")
+            { Content = new StringContent("{\"realname\":\"张三\",\"id_card\":\"11010119900307001X\"}") };
+        check.Headers.Add("token", "seed-token-1001");
+        new HttpClient().Send(check);
         EngineLoop.RegisterScene("MainGameMap", StartScene.BuildMainGameMap);
         BootStartScene();
         RunUntil(() => SceneManager.GetActiveScene().name == "MainGameMap" && MainUIControl.Instance.MainUi != null);

@@ -82,7 +82,7 @@ public class LoginTests : GameTest
         BootStartScene();
         RunUntil(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "MainGameMap");
 
-        EngineLoop.Post(() => Singleton<LoginController>.Instance.OpenLoginAuthPanel());
+        // The seed user has not passed the check, so loading ends at the ID-card panel.
         RunUntil(() => UIManager.GetInstance.getTopPanelType() == UIPanelTypeEnum.LoginAuthPanel);
         var auth = (LoginAuthPanel)Top;
         var other = Singleton<MG004.UserInfo.UserInfoModel>.Instance.mInfoUserLand.data.other_data;

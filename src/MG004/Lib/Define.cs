@@ -454,7 +454,7 @@ namespace MG004.Lib
         /// <summary>
         /// The single placeholder takes the user token.
         /// </summary>
-        public const string ShopUrl = "http://www.example/pay_en/#/detail?goods_id=1&token={0}";
+        public const string ShopUrl = "https://www.example/pay_en/#/detail?goods_id=1&token={0}";
 
         #endregion
 

@@ -167,7 +167,7 @@ namespace MG004.Login
             }
 #endif
 
-            if (Singleton<UserInfoModel>.Instance.mInfoUserLand.data.other_data.is_authentication)
+            if (!Singleton<UserInfoModel>.Instance.mInfoUserLand.data.other_data.is_authentication)
             {
                 OpenLoginAuthPanel();
             }
