@@ -14,6 +14,7 @@ public class AssetPack
     public AssetBundle m_AssetBundle;                                   // 加载出来的bundle
     public UnityEngine.Object m_DataAsset;                                 // 从bundle里拿到的具体资源
     public Coroutine LoadAsync_Coroutine = null;
+    private AssetBundleCreateRequest assetBundleCreateReq;              // 加载bundle文件的请求
     #region 接口 ==========================================
     public AssetPack(string assetPath)                                  // 构造函数，资源路径传进来
     {
@@ -39,7 +40,6 @@ public class AssetPack
 #endif
         string bundlePath = PlatformName + m_assetPath + AssetLoader.abExtension;
         var filePath = Application.persistentDataPath + bundlePath;
-        AssetBundleCreateRequest assetBundleCreateReq;
         FileInfo file = new FileInfo(filePath);
         if (file.Exists)
         {
@@ -100,6 +100,10 @@ public class AssetPack
             {
                 DelayedTask.Instance.StopCoroutine(LoadAsync_Coroutine);
                 LoadAsync_Coroutine = null;
+                // A bundle file request still pending loads on regardless: its bundle is taken now so
+                // it is unloaded below.
+                if (null == this.m_AssetBundle && null != assetBundleCreateReq)
+                    this.m_AssetBundle = assetBundleCreateReq.assetBundle;
             }
 
 

@@ -232,8 +232,8 @@ public class MultiHttpDownLoad
     /// <param name="threadNum"></param>
     void MergeFileFunction(string saveFile, int threadNum)
     {
-        // Any IO error during the merge is swallowed, so the callback still runs even if the
-        // output is incomplete.
+        // An IO error during the merge is passed on, so MergeFile stops before the part files are
+        // deleted and the download is reported done.
         try
         {
             int num = 1024;
@@ -260,7 +260,8 @@ public class MultiHttpDownLoad
         }
         catch (Exception)
         {
-            
+            // The merged file is incomplete.
+            throw;
         }
     }
 }

@@ -125,5 +125,15 @@ public class HotUpdateTests : GameTest
         Assert.Null(Singleton<DownLoadControl>.Instance.downLoadingPanel);
         Assert.NotEqual(UIPanelTypeEnum.DownLoadingPanel, UIManager.GetInstance.getTopPanelType());
         Assert.Equal(stage, File.ReadAllBytes(NewestDir(Stage)));
+
+        // A merge that fails (a folder stands where the file goes) is not reported done; its part stays.
+        string copy = NewestDir(Stage) + ".copy";
+        Directory.CreateDirectory(copy);
+        var download = new MultiHttpDownLoad();
+        EngineLoop.Post(() => download.DownLoad(Server.BaseUrl + "/resource_debug/3/Android/" + Stage, Path.GetDirectoryName(copy), Path.GetFileName(copy), copy, "3", "3", stage.Length, () => done++));
+        RunUntil(() => download.IsDownFileFinish);
+        RunFor(0.5f);
+        Assert.Equal(1, done);
+        Assert.Equal(stage, File.ReadAllBytes(copy + "0.dat"));
     }
 }
