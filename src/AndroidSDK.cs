@@ -580,8 +580,9 @@ public class AndroidSDK : UNITY2SDK
     }
 
     /// <summary>
-    /// progress is a fraction in text form. For example, "0.456" gives a fill of 0.456 and a label
-    /// of "45%", because the cast truncates, whatever the device's locale. Non-numeric text makes float.Parse throw.
+    /// progress is a fraction in text form, read with a dot whatever the device's locale. For example,
+    /// "0.456" gives a fill of 0.456 and a label of "45%", because the cast truncates. Non-numeric
+    /// text makes float.Parse throw.
     /// </summary>
     public void UpdateDownloadUpdate(string progress)
     {

@@ -488,8 +488,8 @@ public class BigVal
     }
 
     /// <summary>
-    /// Strips digits and the characters '+', '-', '.' and '*' to get the suffix. An unknown suffix maps
-    /// to the largest index.
+    /// Strips digits and the characters '+', '-', '.' and '*' to get the suffix. An unknown suffix
+    /// maps to the largest index.
     /// </summary>
     public static int GetUnit(string a)
     {
@@ -524,8 +524,8 @@ public class BigVal
     }
 
     /// <summary>
-    /// When the suffix index is above 0, only digits, '+', '-', '.' and '*' are parsed. Otherwise the
-    /// whole string is parsed.
+    /// When the suffix index is above 0, only digits, '+', '-', '.' and '*' are parsed. Otherwise
+    /// the whole string is parsed.
     /// </summary>
     public static double GetRealNum(string num)
     {
