@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.U2D;
 using Xunit;
 
-// Job 8: ref-counted asset bundles with dependencies, atlases with fallbacks, prefab caches (bundles written to the persistent folder).
+// Ref-counted asset bundles with dependencies, atlases with fallbacks, prefab caches (bundles written to the persistent folder).
 public class AssetTests : GameTest
 {
     public AssetTests() => new GameObject("host").AddComponent<DelayedTask>();

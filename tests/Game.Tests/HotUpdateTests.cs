@@ -8,7 +8,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
 
-/// <summary>Job 2: the hot update from the server's newest asset folder, through the Start scene.</summary>
+/// <summary>The hot update from the server's newest asset folder, through the Start scene.</summary>
 public class HotUpdateTests : GameTest
 {
     const string Cfg = "data/lobby/cfgdata/cfg_data.ab", Bgm = "data/lobby/prefab/bgmaudiosource.ab", Stage = "data/stage2/stage2.ab";

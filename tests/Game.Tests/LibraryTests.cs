@@ -24,7 +24,7 @@ public class RowItem : UIElement
     }
 }
 
-// Job 12: the library pieces, each through its own public entry (BigVal and protobuf have their own tests).
+// The library pieces, each through its own public entry (BigVal and protobuf have their own tests).
 public class LibraryTests : GameTest
 {
     readonly Transform canvas;

@@ -6,7 +6,7 @@ using Newtonsoft.Json;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 11: the device saves (IOHelper), written when the game pauses.</summary>
+/// <summary>The device saves (IOHelper), written when the game pauses.</summary>
 public class SaveTests : GameTest
 {
     [Fact]

@@ -9,7 +9,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
-// Job 10: the SDK bridge's native callbacks, sent as the device sends them to "(SDK_CONNECT)".
+// The SDK bridge's native callbacks, sent as the device sends them to "(SDK_CONNECT)".
 public class SdkTests : GameTest
 {
     readonly StringWriter log;

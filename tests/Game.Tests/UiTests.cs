@@ -15,7 +15,7 @@ public class SortProbePanel : BasePanel
     void Awake() { inner.sortingOrder = 5; fx.sortingOrder = 2; }
 }
 
-// Job 7: UIManager's panel stack with sort orders, the panel prefab pool, the waiting panel and view, tips.
+// UIManager's panel stack with sort orders, the panel prefab pool, the waiting panel and view, tips.
 public class UiTests : GameTest
 {
     static UIManager UI => UIManager.GetInstance;

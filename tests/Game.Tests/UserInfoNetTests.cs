@@ -9,7 +9,7 @@ using Msg;
 using UnityEngine;
 using Xunit;
 
-// Job 9: user info over the WebSocket, and the main-thread dispatch of what comes back.
+// User info over the WebSocket, and the main-thread dispatch of what comes back.
 public class UserInfoNetTests : GameTest
 {
     readonly StringWriter log;
