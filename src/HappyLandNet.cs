@@ -7,6 +7,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using MG004.UserInfo;
 using MG004;
+using MG004.Lib;
 
 public class HappyLandNet : Singleton<HappyLandNet>
 {
@@ -14,7 +15,7 @@ public class HappyLandNet : Singleton<HappyLandNet>
     {
         // Every field is copied into HappyLandModel only when the request succeeds; on failure the
         // model keeps its previous data and the caller just gets false.
-        InfoHappyLandIndex info = await NetUtil.PostOnce<InfoHappyLandIndex>("probe/index", "");
+        InfoHappyLandIndex info = await NetUtil.PostOnce<InfoHappyLandIndex>(Define.apiProbeIndex, "");
         if (info.success)
         {
             // Cleared first because the four maps are re-added with Add below, which would throw
@@ -79,7 +80,7 @@ public class HappyLandNet : Singleton<HappyLandNet>
     {
         JsonData data = new JsonData();
         data["id"] = id;
-        InfoHappyLandRewardGet info = await NetUtil.PostOnce<InfoHappyLandRewardGet>("probe/get_reward", data.ToJson());
+        InfoHappyLandRewardGet info = await NetUtil.PostOnce<InfoHappyLandRewardGet>(Define.apiProbeGetReward, data.ToJson());
         if (info.success)
         {
             // The whole response is kept, because AddCatchTimes later writes is_give into this
@@ -98,7 +99,7 @@ public class HappyLandNet : Singleton<HappyLandNet>
         JsonData data = new JsonData();
         data["id"] = id;
         // No model update and no error tip; only the success flag reaches the caller.
-        InfoBase info =await NetUtil.PostOnce<InfoBase>("probe/reward_crop", data.ToJson());
+        InfoBase info =await NetUtil.PostOnce<InfoBase>(Define.apiProbeGetFragmentReq, data.ToJson());
 
         action?.Invoke(info.success);
     }
@@ -107,7 +108,7 @@ public class HappyLandNet : Singleton<HappyLandNet>
         JsonData data = new JsonData();
         // Sends the player's current local gold total along with the request.
         data["coin"] = UserInfoModel.Instance.AllGoldNum.ToString();
-        InfoBase info = await NetUtil.PostOnce<InfoBase>("probe/addnum", data.ToJson());
+        InfoBase info = await NetUtil.PostOnce<InfoBase>(Define.apiProbeAddNum, data.ToJson());
         if (!info.success)
         {
             TipsView.ShowText(info.msg);
@@ -122,7 +123,7 @@ public class HappyLandNet : Singleton<HappyLandNet>
         data["real_id"] = realID;
         // Slot 5 of AdsPos tags this as the extra-try ad; AddCatchTimes uses slot 7.
         data["ads_type"] = AdModel.Instance.AdsPos[5];
-        ReqSpliteInfo info = await NetUtil.PostOnce<ReqSpliteInfo>("probe/watch_ads", data.ToJson()); 
+        ReqSpliteInfo info = await NetUtil.PostOnce<ReqSpliteInfo>(Define.apiProbeWatchAds, data.ToJson()); 
         if (info.success)
         {
             UserEffectsNet.Instance.spliteData= info.data.splite_data;
@@ -141,7 +142,7 @@ public class HappyLandNet : Singleton<HappyLandNet>
         data["real_id"] = realID;
         data["ads_type"] = AdModel.Instance.AdsPos[7];
         data["id"] = id;
-        InfoHappyLandRewardGet info = await NetUtil.PostOnce<InfoHappyLandRewardGet>("probe/add_catch", data.ToJson());
+        InfoHappyLandRewardGet info = await NetUtil.PostOnce<InfoHappyLandRewardGet>(Define.apiProbeAddCatch, data.ToJson());
         if (info.success)
         {
             // Writes into the reward saved by ReqReward, so that call must have succeeded earlier
@@ -165,7 +166,7 @@ public class HappyLandNet : Singleton<HappyLandNet>
             act?.Invoke(false);
             return;
         }
-        ProbeRewardFertilizerInfo info = await NetUtil.PostOnce<ProbeRewardFertilizerInfo>("probe/reward_fertilizer", "");
+        ProbeRewardFertilizerInfo info = await NetUtil.PostOnce<ProbeRewardFertilizerInfo>(Define.apiRewardFertilizer, "");
         if (info.success)
         {
             HappyLandModel.Instance.RewardFeiLiaoTimes = info.data.surplus_num;

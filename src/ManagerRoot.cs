@@ -173,7 +173,7 @@ public class ManagerRoot : MonoBehaviour
         // PostRepeat is awaited, so the rest of this method runs after the response; as an async
         // void method, nothing can await it and an exception from the request cannot be caught by
         // the caller.
-        InfoGameParams data = await NetUtil.PostRepeat<InfoGameParams>("index/initParams", "");
+        InfoGameParams data = await NetUtil.PostRepeat<InfoGameParams>(Define.apiGameParams, "");
         int code = data.code;
         // Only code 1 counts as success; any other code leaves the ad setup, versions and update
         // check untouched.
@@ -222,7 +222,7 @@ public class ManagerRoot : MonoBehaviour
     {
         // Start calls this, and only a code of 1 reaches InitConfig and Init, so the asset update
         // flow and user info loading depend on this request succeeding.
-        InfoGameIndex data = await NetUtil.PostRepeat<InfoGameIndex>("index/index", "");
+        InfoGameIndex data = await NetUtil.PostRepeat<InfoGameIndex>(Define.apiGameIndex, "");
         int code = data.code;
         if (code == 1)
         {
@@ -318,7 +318,7 @@ public class ManagerRoot : MonoBehaviour
         Singleton<LoginController>.Instance.OpenLoadingPanel();
         WaitingPanel.Close();
 
-        InfoUserLand data = await NetUtil.PostRepeat<InfoUserLand>("userland/user_land", "");
+        InfoUserLand data = await NetUtil.PostRepeat<InfoUserLand>(Define.apiUserLand, "");
         if (data.success)
         {
             Singleton<UserInfoModel>.Instance.mInfoUserLand = data;

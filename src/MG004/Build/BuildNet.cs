@@ -1,6 +1,7 @@
 using LitJson;
 using MG004.Common;
 using MG004.Harvest;
+using MG004.Lib;
 using MG004.UserInfo;
 using System;
 using UnityEngine;
@@ -18,7 +19,7 @@ namespace MG004.Build
             mJson["land_id"] = land_id;
             mJson["crop_id"] = crop_id;
             Debug.Log(mJson.ToJson());
-            var mInfomUserPlantInfo = await global::Lib.NetUtil.PostOnce<UserPlantInfo>("userland/user_plant", mJson.ToJson());
+            var mInfomUserPlantInfo = await global::Lib.NetUtil.PostOnce<UserPlantInfo>(Define.apiUserPlant, mJson.ToJson());
             if (mInfomUserPlantInfo.success)
             {
                 // Replaces the invest info with what the server returns for the new plant.
@@ -42,7 +43,7 @@ namespace MG004.Build
             mJson["land_id"] = land_id;
             mJson["fertilizer_num"] = fertilizer_num;
             Debug.Log(mJson.ToJson());
-            var mInfoBase = await global::Lib.NetUtil.PostOnce<GoldLandUpInfo>("userland/land_update", mJson.ToJson());
+            var mInfoBase = await global::Lib.NetUtil.PostOnce<GoldLandUpInfo>(Define.apiUserLandUpgrade, mJson.ToJson());
             if (mInfoBase.success)
             {
                 // Fertilizer is overwritten with the server's remaining amount, not reduced by

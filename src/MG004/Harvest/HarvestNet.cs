@@ -1,6 +1,7 @@
 using LitJson;
 using MG004.Build;
 using MG004.Common;
+using MG004.Lib;
 using MG004.UserInfo;
 using System;
 using System.Collections.Generic;
@@ -57,7 +58,7 @@ namespace MG004.Harvest
             // Caches gold before posting, so an unconfirmed sync is kept and InitData prefers it
             // on the next load.
             PlayerPrefs.SetString("ALLGOLD" + Singleton<LoginModel>.Instance.UserId, Singleton<UserInfoModel>.Instance.AllGoldNum.ToString());
-            var mInfoBase = await global::Lib.NetUtil.PostOnce<InfoBase>("userland/synchro_weight", mJson.ToJson());
+            var mInfoBase = await global::Lib.NetUtil.PostOnce<InfoBase>(Define.apiUserLandSync, mJson.ToJson());
             if (mInfoBase.success)
             {
                 PlayerPrefs.DeleteKey("ALLGOLD" + Singleton<LoginModel>.Instance.UserId);
@@ -76,7 +77,7 @@ namespace MG004.Harvest
         public async void ReqLandHarvest(Action<bool> SuccessCallBack)
         {
             // The harvest is posted with an empty body.
-            var mInfoUserHarvest = await global::Lib.NetUtil.PostOnce<InfoUserHarvest>("userland/harvest", string.Empty);
+            var mInfoUserHarvest = await global::Lib.NetUtil.PostOnce<InfoUserHarvest>(Define.apiUserLandHarvest, string.Empty);
             if (mInfoUserHarvest.success)
             {
                 UserHarvestData userHarvestData = Singleton<LandDataModel>.Instance.userHarvest;

@@ -29,7 +29,7 @@ namespace MG004.Login
 
             // Only this sign-in path uses PostRepeat instead of PostOnce; the third argument is
             // passed as 0.
-            var strRet = await global::Lib.NetUtil.PostRepeat<InfoWechatRegister>($"user/wechat_register",
+            var strRet = await global::Lib.NetUtil.PostRepeat<InfoWechatRegister>(Define.apiLoginWechat,
                      param.ToJson(), 0);
             if (strRet.success)
             {
@@ -55,7 +55,7 @@ namespace MG004.Login
             param["mobile"] = mobile;
             param["is_test"] = is_test;
 
-            var strRet = await global::Lib.NetUtil.PostOnce<InfoBase>($"getverifycode/get_code",
+            var strRet = await global::Lib.NetUtil.PostOnce<InfoBase>(Define.apiLoginPhoneCode,
                      param.ToJson());
             if (strRet.success)
             {
@@ -90,7 +90,7 @@ namespace MG004.Login
             param["phone_model"] = SystemInfo.deviceModel;
             param["sys_version"] = SystemInfo.operatingSystem;
 
-            var strRet = await global::Lib.NetUtil.PostOnce<InfoWechatRegister>($"user/user_mobile_login",
+            var strRet = await global::Lib.NetUtil.PostOnce<InfoWechatRegister>(Define.apiLoginPhone,
                      param.ToJson());
             if (strRet.success)
             {
@@ -130,14 +130,13 @@ namespace MG004.Login
             // in the other sign-in calls.
             var client_type = 0;
 
-            string url = "user/user_apple_login";
             var param = new LitJson.JsonData();
             param["client_type"] = client_type;
             param["apple_id"] = apple_id;
             param["auth_code"] = auth_code;
             param["phone_model"] = SystemInfo.deviceModel;
             param["sys_version"] = SystemInfo.operatingSystem;
-            var strRet = await global::Lib.NetUtil.PostOnce<InfoWechatRegister>(url, param.ToJson());
+            var strRet = await global::Lib.NetUtil.PostOnce<InfoWechatRegister>(Define.apiLoginApple, param.ToJson());
             if (strRet.success)
             {
                 HandleLogin(strRet);
@@ -157,10 +156,9 @@ namespace MG004.Login
         /// </summary>
         public async void ReqAliRiskCheck(string token)
         {
-            string url = "notice/ali_risk_v2";
             var param = new LitJson.JsonData();
             param["token"] = token;
-            var strRet = await global::Lib.NetUtil.PostOnce<InfoBase>(url, param.ToJson());
+            var strRet = await global::Lib.NetUtil.PostOnce<InfoBase>(Define.apiAliRisk, param.ToJson());
             if (strRet.success)
             {
 
@@ -168,7 +166,7 @@ namespace MG004.Login
                 // parameters enable it, so those parameters must be loaded before this call.
                 if (Singleton<CfgModel>.Instance.mInfoGameParams.data.is_td_risk == true)
                 {
-                    UNITY2SDK.instance.InitTdSdk($"1");
+                    UNITY2SDK.instance.InitTdSdk("1");
                 }
             }
         }
@@ -178,13 +176,12 @@ namespace MG004.Login
         /// </summary>
         public async void ReqTdRiskCheck(string tdtoken, string type = "1")
         {
-            string url = "notice/tdrisk_v2";
             var param = new LitJson.JsonData();
             param["tdtoken"] = tdtoken;
             param["type"] = type;
             // The response is awaited but never read, so a failure has no visible effect on the
             // client.
-            var strRet = await global::Lib.NetUtil.PostOnce<InfoBase>(url, param.ToJson());
+            var strRet = await global::Lib.NetUtil.PostOnce<InfoBase>(Define.apiTdRisk, param.ToJson());
         }
 
         #endregion
@@ -195,11 +192,10 @@ namespace MG004.Login
         /// </summary>
         public async void ReqLoginAuth(string realname, string id_card, Action<bool> action = null)
         {
-            string url = "index/check_idcard";
             var param = new LitJson.JsonData();
             param["realname"] = realname;
             param["id_card"] = id_card;
-            var strRet = await global::Lib.NetUtil.PostOnce<InfoBase>(url, param.ToJson());
+            var strRet = await global::Lib.NetUtil.PostOnce<InfoBase>(Define.apiLoginAuth, param.ToJson());
             // The server message is shown whether the check passes or fails.
             TipsView.ShowText(strRet.msg);
             if (strRet.success)
