@@ -59,6 +59,6 @@ public class DownLoadTipPanel : BasePanel
 
     public void Init()
     {
-        DownSizeText.SetText(string.Format("{0:N1}M", FileMd5Manager.allfilesLength*1.0/(1024*1024)));
+        DownSizeText.SetText(string.Format("{0:N1}M", FileMd5Manager.allfilesLength*1.0/Define.bytes1M));
     }
 }

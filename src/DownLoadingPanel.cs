@@ -71,7 +71,7 @@ public class DownLoadingPanel : BasePanel
         float jindu = (float) (FileMd5Manager.curDownLoadedLength*1.0/FileMd5Manager.allfilesLength);
         jinduFillAmount.fillAmount = jindu;
         downSizeText.SetText(
-            string.Format("{0:N1}M/{1:N1}M", FileMd5Manager.curDownLoadedLength*1.0/(1024*1024),
-                FileMd5Manager.allfilesLength*1.0/(1024*1024)));
+            string.Format("{0:N1}M/{1:N1}M", FileMd5Manager.curDownLoadedLength*1.0/MG004.Lib.Define.bytes1M,
+                FileMd5Manager.allfilesLength*1.0/MG004.Lib.Define.bytes1M));
     }
 }

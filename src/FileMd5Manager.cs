@@ -179,7 +179,7 @@ public class FileMd5Manager
             SilentDownload.isForbidSilentDownload = true;
         }
 
-        XHLog.Error($"开始更新下载文件...总大小{allfilesLength *1.0d/1024/1024:N2}M 文件数量:{bims.Count}");
+        XHLog.Error($"开始更新下载文件...总大小{allfilesLength *1.0d/Define.bytes1M:N2}M 文件数量:{bims.Count}");
 
         // E.g. 45 queued files start 20 now, and the rest follow as slots free. With an empty
         // queue nothing starts.

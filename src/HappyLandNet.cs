@@ -121,8 +121,8 @@ public class HappyLandNet : Singleton<HappyLandNet>
         JsonData data = new JsonData();
         data["ads_id"] = adsID;
         data["real_id"] = realID;
-        // Slot 5 of AdsPos tags this as the extra-try ad; AddCatchTimes uses slot 7.
-        data["ads_type"] = AdModel.Instance.AdsPos[5];
+        // The Radar slot of AdsPos tags this as the extra-try ad; AddCatchTimes uses the Arrest slot.
+        data["ads_type"] = AdModel.Instance.AdsPos[(int)AdsEnum.Radar];
         ReqSpliteInfo info = await NetUtil.PostOnce<ReqSpliteInfo>(Define.apiProbeWatchAds, data.ToJson()); 
         if (info.success)
         {
@@ -140,7 +140,7 @@ public class HappyLandNet : Singleton<HappyLandNet>
         JsonData data = new JsonData();
         data["ads_id"] = adsID;
         data["real_id"] = realID;
-        data["ads_type"] = AdModel.Instance.AdsPos[7];
+        data["ads_type"] = AdModel.Instance.AdsPos[(int)AdsEnum.Arrest];
         data["id"] = id;
         InfoHappyLandRewardGet info = await NetUtil.PostOnce<InfoHappyLandRewardGet>(Define.apiProbeAddCatch, data.ToJson());
         if (info.success)

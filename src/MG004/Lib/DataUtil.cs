@@ -15,7 +15,7 @@ namespace MG004.Lib
             DateTime dtNow = DateTime.Now;
             dtNow = dtNow.ToUniversalTime();
             // Ticks are 100 ns, so dividing by 10,000,000 gives whole seconds since the UTC epoch.
-            long timeStamp = (long)(dtNow.Ticks - new DateTime(1970, 1, 1, 0, 0, 0, 0).Ticks) / 10000000;
+            long timeStamp = (dtNow.Ticks - new DateTime(1970, 1, 1, 0, 0, 0, 0).Ticks) / Define.Ticks1Second;
             return timeStamp;
         }
         public static string RandomString(int count)
