@@ -71,9 +71,8 @@ public class AtlasManager : Singleton<AtlasManager>
 
         foreach (var name in listUnusedAtlas)
         {
-            string atlasName = name;
             AtlasDic.Remove(name);
-            Singleton<AssetLoader>.Instance.Unload(atlasName, null);
+            Singleton<AssetLoader>.Instance.Unload(name, null);
         }
     }
 

@@ -29,7 +29,7 @@ public class ManagerRoot : MonoBehaviour
     {
         Instance = this;
         DontDestroyOnLoad(this.gameObject);
-        System.Net.ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(CheckValidationResult);
+        System.Net.ServicePointManager.ServerCertificateValidationCallback = CheckValidationResult;
         System.Net.ServicePointManager.CheckCertificateRevocationList = false;
         
         LoadCfgData();
@@ -74,7 +74,7 @@ public class ManagerRoot : MonoBehaviour
         Param["platform"] = Define.GetPlatform_Int();
 
         StartCoroutine(NetUtil.PostHttpRequest("https://enapi2.game-api.example/en/client_device", Param.ToJson(), (json) => {
-            XHLog.Error(new object[] { "ClientDeviceUrlBack: " + json });
+            XHLog.Error("ClientDeviceUrlBack: " + json);
         }, 3000f));
     }
 
@@ -94,7 +94,7 @@ public class ManagerRoot : MonoBehaviour
     private IEnumerator GetNetConfig(object o)
     {
         beforDT = DateTime.Now;
-        XHLog.Log(new object[] { "开始拉取网络配置..." });
+        XHLog.Log("开始拉取网络配置...");
 
         JsonData Param = new JsonData();
         Param["version"] = Define.GetTotalVersion(false);
@@ -102,10 +102,10 @@ public class ManagerRoot : MonoBehaviour
         Param["cpsid"] = ProductSetting.CpsID;
         Param["release"] = Define.GetRuntimeMode();
 
-        XHLog.Log(new object[] { "配置请求参数: " + Param.ToJson() });
+        XHLog.Log("配置请求参数: " + Param.ToJson());
 
         StartCoroutine(NetUtil.PostHttpRequest("https://enapi.game-api.example/en/diffversion", Param.ToJson(), (json) => {
-            XHLog.Log(new object[] { "ConfigUrlJson: " + json });
+            XHLog.Log("ConfigUrlJson: " + json);
             string Newestversion = "";
             string NewestUrl = "";
             int apksize = 0;
@@ -121,20 +121,20 @@ public class ManagerRoot : MonoBehaviour
                 sign = jd["signature"].ToString();
                 content = jd["newcontent"].ToString();
                 string curAppNewestVersion = jd["curlastversion"].ToString();
-                XHLog.Log(new object[] { "最新版本号: " + curAppNewestVersion });
-                newestAssetVersion = curAppNewestVersion.Split(new char[] { '.' })[3];
+                XHLog.Log("最新版本号: " + curAppNewestVersion);
+                newestAssetVersion = curAppNewestVersion.Split('.')[3];
                 Define.NewestAssetVersion = newestAssetVersion;
                 Define.NewestUpdateSize = Convert.ToInt32(jd["curlastsize"].ToString());
-                XHLog.Log(new object[] { "最新资源版本号: " + newestAssetVersion });
+                XHLog.Log("最新资源版本号: " + newestAssetVersion);
                 Define.IsGetConfigUrlDone = true;
 
                 TimeSpan dtSpe = DateTime.Now.Subtract(beforDT);
-                XHLog.Log(new object[] { string.Format("拉取配置完毕！总共花费{0}秒", dtSpe.TotalSeconds) });
+                XHLog.Log(string.Format("拉取配置完毕！总共花费{0}秒", dtSpe.TotalSeconds));
                                 
             }
             catch (Exception e)
             {
-                XHLog.Error(new object[] { json + "  " + e.ToString() });
+                XHLog.Error(json + "  " + e.ToString());
 
                 Singleton<MessageCenter>.Instance.PostEvent(eGameLogicEventType.NewestVersionDone, null);
 
@@ -146,7 +146,7 @@ public class ManagerRoot : MonoBehaviour
                 // already posted NewestVersionDone.
                 if (Define.IsGetConfigUrlDone)
                 {
-                    XHLog.Log(new object[] { "savePath: " + Define.NewestDirectory });
+                    XHLog.Log("savePath: " + Define.NewestDirectory);
 
                     // A CpsID of 9, or no newer app version, skips the market prompt and goes
                     // straight to the resource check; otherwise the panel is shown with
@@ -157,7 +157,7 @@ public class ManagerRoot : MonoBehaviour
                     }
                     else
                     {                        
-                        MarketUpdatePanel.ShowPanel(new MarketUpdatePanel.ClickDelegate(TryCheckUpdateAsset), Newestversion, NewestUrl, apksize, sign, content);
+                        MarketUpdatePanel.ShowPanel(TryCheckUpdateAsset, Newestversion, NewestUrl, apksize, sign, content);
                     }
                 }                
             }                        
@@ -168,16 +168,15 @@ public class ManagerRoot : MonoBehaviour
     public async void GetGameParam()
     {
         beforDT = DateTime.Now;
-        XHLog.Log(new object[] { "开始拉取网络配置..." });
+        XHLog.Log("开始拉取网络配置...");
 
         // PostRepeat is awaited, so the rest of this method runs after the response; as an async
         // void method, nothing can await it and an exception from the request cannot be caught by
         // the caller.
         InfoGameParams data = await NetUtil.PostRepeat<InfoGameParams>(Define.apiGameParams, "");
-        int code = data.code;
         // Only code 1 counts as success; any other code leaves the ad setup, versions and update
         // check untouched.
-        if (code == 1)
+        if (data.success)
         {
             CfgModel.Instance.mInfoGameParams = data;
 
@@ -191,14 +190,14 @@ public class ManagerRoot : MonoBehaviour
             string Newestversion = data.data.version;
             newestAssetVersion = data.data.resources_version;
             Define.NewestUpdateSize = data.data.curlastsize;
-            XHLog.Log(new object[] { "最新资源版本号: " + newestAssetVersion + "   " + Define.CurAppVersion +" :"+ Newestversion });
+            XHLog.Log("最新资源版本号: " + newestAssetVersion + "   " + Define.CurAppVersion +" :"+ Newestversion);
             Define.NewestAssetVersion = newestAssetVersion;
 
             Define.IsGetConfigUrlDone = true;
-            XHLog.Log(new object[] { string.Format("拉取配置完毕！总共花费{0}秒", dtSpe.TotalSeconds) });
+            XHLog.Log(string.Format("拉取配置完毕！总共花费{0}秒", dtSpe.TotalSeconds));
             if (Define.IsGetConfigUrlDone)
             {
-                XHLog.Log(new object[] { "savePath: " + Define.NewestDirectory });
+                XHLog.Log("savePath: " + Define.NewestDirectory);
 
                 // When CompareVersion returns false for the current app version against the
                 // server's version, the resource check runs; otherwise the update panel opens with
@@ -223,8 +222,7 @@ public class ManagerRoot : MonoBehaviour
         // Start calls this, and only a code of 1 reaches InitConfig and Init, so the asset update
         // flow and user info loading depend on this request succeeding.
         InfoGameIndex data = await NetUtil.PostRepeat<InfoGameIndex>(Define.apiGameIndex, "");
-        int code = data.code;
-        if (code == 1)
+        if (data.success)
         {
             CfgModel.Instance.mInfoGameIndex = data;
             // InitConfig must run before Init, since Init starts the update flow and user loading
@@ -463,17 +461,17 @@ public class ManagerRoot : MonoBehaviour
     {     
         if (newestAssetVersion.Equals(Define.Assetversion))
         {
-            XHLog.Log(new object[] { "当前已经是最新版本无需更新.." + newestAssetVersion + " = " + Define.Assetversion });
+            XHLog.Log("当前已经是最新版本无需更新.." + newestAssetVersion + " = " + Define.Assetversion);
 
             Singleton<MessageCenter>.Instance.PostEvent(eGameLogicEventType.NewestVersionDone, null);
         }
         else
         {
-            XHLog.Log(new object[] { "发现新版本.." });
+            XHLog.Log("发现新版本..");
 
             if (newestAssetVersion.Equals(Define.NewestUpdateVersion))
             {
-                XHLog.Log(new object[] { "更新目录中Update.bin已是最新版本,开始比对大厅位置需要下载的文件队列" });
+                XHLog.Log("更新目录中Update.bin已是最新版本,开始比对大厅位置需要下载的文件队列");
                 //更新目录中的Update.bin就是最新版本直接读取更新  
 
                 StartCheckUpdateList();
@@ -481,7 +479,7 @@ public class ManagerRoot : MonoBehaviour
             }
             else
             {
-                XHLog.Log(new object[] { "需要下载最新版本Update.bin文件" });
+                XHLog.Log("需要下载最新版本Update.bin文件");
                 /*需要下载最新版本Update.bin文件  */
                 string downLoadName = "Update.bin";
                 string _url = Define.GetHotfixUrl(downLoadName, true);
@@ -506,7 +504,7 @@ public class ManagerRoot : MonoBehaviour
     /*最新版本Update.bin文件下载完毕,  */
     private void DownLoadUpdateBinDone()
     {
-        XHLog.Log(new object[] { "Update.bin下载完毕。。" });
+        XHLog.Log("Update.bin下载完毕。。");
         Define.NewestUpdateVersion = Define.NewestAssetVersion;
         Define.mInfoVersion.NewestUpdateVersion = Define.NewestAssetVersion;
         IOHelper.Save<InfoVersion>(Define.mInfoVersion);
@@ -516,8 +514,8 @@ public class ManagerRoot : MonoBehaviour
 
     public void ShowNetErrorTipPanel()
     {
-        XHLog.Log(new object[] { "ShowNetErrorTipPanel.." });
-        NetErrorTipPanel.ShowPanel(new NetErrorDelegate(StartCheckUpdateList), new NetErrorDelegate(GiveupNewestVersion));
+        XHLog.Log("ShowNetErrorTipPanel..");
+        NetErrorTipPanel.ShowPanel(StartCheckUpdateList, GiveupNewestVersion);
     }
 
     private void GiveupNewestVersion()
@@ -545,7 +543,7 @@ public class ManagerRoot : MonoBehaviour
 
     private void StartSceneUpdateDone()
     {
-        XHLog.Log(new object[] { "启动场景更新完毕,可以开始替换版本 拷贝资源到当前版本目录..." });
+        XHLog.Log("启动场景更新完毕,可以开始替换版本 拷贝资源到当前版本目录...");
 
         beforDT = DateTime.Now;
 
@@ -557,7 +555,7 @@ public class ManagerRoot : MonoBehaviour
         IOUtil.MoveDirectory(sourcePath, destPath);
 
         TimeSpan dtSpe = DateTime.Now.Subtract(beforDT);
-        XHLog.Log(new object[] { string.Format("剪切最新版资源完毕！总共花费{0}秒", dtSpe.TotalSeconds) });
+        XHLog.Log(string.Format("剪切最新版资源完毕！总共花费{0}秒", dtSpe.TotalSeconds));
         Define.Assetversion = Define.NewestAssetVersion;
         PlayerPrefs.SetString("Assetversion", Define.Assetversion);
         Define.mInfoVersion.Assetversion = Define.Assetversion;
@@ -588,8 +586,7 @@ public class ManagerRoot : MonoBehaviour
 
         // True means files for dataLocation still need downloading; when none do, the callback
         // runs at once.
-        bool flag = FileMd5Manager.CheckMd5(Define.CurVersionUpdateInfo, downLoadCallBack, dataLocation);
-        if (flag)
+        if (FileMd5Manager.CheckMd5(Define.CurVersionUpdateInfo, downLoadCallBack, dataLocation))
         {
             if (!NetReachabilityUtil.NetAvailable())
             {
@@ -719,7 +716,7 @@ public class ManagerRoot : MonoBehaviour
         bundle.Unload(true);
 
         System.TimeSpan dtSpe = System.DateTime.Now.Subtract(beforDT);        
-        XHLog.Log(new object[] { string.Format("配置加载完毕！总共花费{0}秒", dtSpe.TotalSeconds) });
+        XHLog.Log(string.Format("配置加载完毕！总共花费{0}秒", dtSpe.TotalSeconds));
     }
 
     public void LoadUserInfo()

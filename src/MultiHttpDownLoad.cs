@@ -234,34 +234,25 @@ public class MultiHttpDownLoad
     {
         // An IO error during the merge is passed on, so MergeFile stops before the part files are
         // deleted and the download is reported done.
-        try
+        int num = 1024;
+        byte[] bt = new byte[num];
+        using (FileStream fsOutPut = new FileStream(saveFile, FileMode.Create))
         {
-            int num = 1024;
-            string fileName = saveFile;
-            byte[] bt = new byte[num];
-            using (FileStream fsOutPut = new FileStream(fileName, FileMode.Create))
+            for (int i = 0; i < threadNum; i++)
             {
-                for (int i = 0; i < threadNum; i++)
+                using (FileStream fsInput = new FileStream(FileNames[i], FileMode.Open))
                 {
-                    using (FileStream fsInput = new FileStream(FileNames[i], FileMode.Open))
+                    while (true)
                     {
-                        while (true)
+                        buffSize = fsInput.Read(bt, 0, num);
+                        if (buffSize <= 0)
                         {
-                            buffSize = fsInput.Read(bt, 0, num);
-                            if (buffSize <= 0)
-                            {
-                                break;
-                            }
-                            fsOutPut.Write(bt, 0, buffSize);
+                            break;
                         }
+                        fsOutPut.Write(bt, 0, buffSize);
                     }
                 }
             }
-        }
-        catch (Exception)
-        {
-            // The merged file is incomplete.
-            throw;
         }
     }
 }

@@ -599,10 +599,9 @@ public class UNITY2SDK : MonoBehaviour
             XHLog.Log("取消选择");
             return;
         }
-        string pic_path = path;
         // The native side returns a path relative to persistentDataPath, for example "head.jpg"
         // becomes "<persistentDataPath>/head.jpg".
-        pic_path = Application.persistentDataPath + "/" + path;
+        string pic_path = Application.persistentDataPath + "/" + path;
         XHLog.Log("获得图片路径" + pic_path);
         Singleton<MessageCenter>.Instance.PostEvent(eGameLogicEventType.TryUseCameraHeadIcon, pic_path);
     }

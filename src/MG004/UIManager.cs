@@ -253,14 +253,13 @@ namespace MG004
         /// <summary>添加面板并还设置对应层级数，提供一些面板做特殊情况</summary>
         public void OnlyPushBasePanel(BasePanel basePanel)
         {
-            var panel = basePanel;
             // -1 marks a panel that is not on the stack, which keeps a second push from adding it
             // twice. lastMaxDepth keeps the offset so a pop or hide takes it off again.
-            if (panel.curMaxDepth == -1)
+            if (basePanel.curMaxDepth == -1)
             {
-                panel.lastMaxDepth = getCurrMaxDepth();
-                panel.curMaxDepth = RChangeSortOrder(panel.transform); //重新设置 栈顶界面 的curMaxDepth值
-                BasePanelList.Add(panel);
+                basePanel.lastMaxDepth = getCurrMaxDepth();
+                basePanel.curMaxDepth = RChangeSortOrder(basePanel.transform); //重新设置 栈顶界面 的curMaxDepth值
+                BasePanelList.Add(basePanel);
             }
         }
         /// <summary>添加面板并还设置对应层级数，提供一些面板做特殊情况</summary>
