@@ -94,7 +94,7 @@ public class FileMd5Manager
                 }
                 var saveDir = Path.GetDirectoryName(savePath);
                 var saveFileName = Path.GetFileName(filePath);
-                if (Define.DownLoadingFileVersionJson.IsContainsKey(nameFile))
+                if (Define.DownLoadingFileVersionJson.ContainsKey(nameFile))
                 {
                     // A version already recorded for a partly downloaded file is handed to the
                     // downloader with the expected one.
@@ -134,7 +134,7 @@ public class FileMd5Manager
                     var savePath = Application.persistentDataPath + "/Android/" + nameFile;
                     var saveDir = Path.GetDirectoryName(savePath);
                     var saveFileName = Path.GetFileName(filePath);
-                    if (Define.DownLoadingFileVersionJson.IsContainsKey(nameFile))
+                    if (Define.DownLoadingFileVersionJson.ContainsKey(nameFile))
                     {
                         str_old = Define.DownLoadingFileVersionJson[nameFile].ToString();
                     }

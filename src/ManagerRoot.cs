@@ -488,7 +488,7 @@ public class ManagerRoot : MonoBehaviour
                 // An empty MD5 is passed when the downloading-file JSON holds no entry for
                 // Update.bin.
                 string _md5 = "";
-                if (Define.DownLoadingFileVersionJson.IsContainsKey(downLoadName))
+                if (Define.DownLoadingFileVersionJson.ContainsKey(downLoadName))
                 {
                     _md5 = Define.DownLoadingFileVersionJson[downLoadName].ToString();
                 }

@@ -177,7 +177,7 @@ public class MultiHttpDownLoad
         MergeFileFunction(saveFile, ThreadNum);
         DeleteCacheFiles();
 
-        MG004.Lib.Define.DownLoadingFileVersionJson.RemoveByKey(DownLoadingFileVersionJsonKey);
+        MG004.Lib.Define.DownLoadingFileVersionJson.Remove(DownLoadingFileVersionJsonKey);
         
         downLoadCallBack?.Invoke();
         DelayMergeFile = null;

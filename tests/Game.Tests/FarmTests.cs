@@ -137,7 +137,7 @@ public class FarmTests : GameTest
         InfoVersion saved = new InfoVersion();
         IOHelper.Read(ref saved);
         Assert.Equal("", saved.DownLoadingFileVersion);
-        Assert.False(Define.DownLoadingFileVersionJson.IsContainsKey("stages/stage1"));
+        Assert.False(Define.DownLoadingFileVersionJson.ContainsKey("stages/stage1"));
     }
 
     [Fact]
