@@ -179,7 +179,7 @@ public class AndroidSDK : UNITY2SDK
         currentActivity.Call("copyToClipboard", input);
     }
 
-    public override void IntiShare()
+    public override void InitShare()
     {
         string appInfoJson = GetAppInfoJson();
         XHLog.Error("initSahre + josn:" + appInfoJson);
@@ -290,7 +290,7 @@ public class AndroidSDK : UNITY2SDK
     /// Asks native for the device id only after the phone-state check succeeds. A denial produces
     /// no id request and no callback.
     /// </summary>
-    IEnumerator CheakPhontStatePermission()
+    IEnumerator CheckPhoneStatePermission()
     {
         bool isCheckSuccess = false;
         yield return UNITY2SDK.instance.Check(PermissionTypes.PhoneState, (result) =>
@@ -476,7 +476,7 @@ public class AndroidSDK : UNITY2SDK
         currentActivity.Call("LoadGmSplash", adsId);
     }
 
-    public override void ShowGmSpash()
+    public override void ShowGmSplash()
     {
         currentActivity.Call("ShowGmSplash");
     }
@@ -597,7 +597,7 @@ public class AndroidSDK : UNITY2SDK
     /// </summary>
     public override void LoadingDoneProc()
     {
-        ShowGmSpash();
+        ShowGmSplash();
         DelayedTask.Instance.AddDelayedTask(delegate
         {
             MG004.Login.LoginController.Instance.LoadGameMap();

@@ -68,7 +68,7 @@ public class AssetLoader : Singleton<AssetLoader>
     {
         assetPath = assetPath.ToLower();
         LoadAsync(assetPath, null);
-        while (ChechLoadFinish(assetPath) == false)
+        while (CheckLoadFinish(assetPath) == false)
         {
             yield return null;
         }
@@ -181,7 +181,7 @@ public class AssetLoader : Singleton<AssetLoader>
     /// <summary>
     /// Returns true for untracked paths too, so LoadSync never waits on a key that was never added.
     /// </summary>
-    private bool ChechLoadFinish(string assetPath)
+    private bool CheckLoadFinish(string assetPath)
     {
         AssetPack assetPack;
         return !m_dicAllAssets.TryGetValue(assetPath, out assetPack) || assetPack.m_AssetState == AssetState.Finish;

@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 
 /// <summary>
-/// Holds the value _num × 1000^_scale, with _scale used as an index into Uints. Uints must be
+/// Holds the value _num × 1000^_scale, with _scale used as an index into Units. Units must be
 /// filled before ToString or GetUnit is called, and a nonzero ToString needs at least one entry.
 /// </summary>
 public class BigVal
 {
-    static public List<string> Uints = new List<string>();
+    static public List<string> Units = new List<string>();
     public bool Negative = false;
     private double _num = 0, _scale = 0;
     public static BigVal Zero
@@ -69,10 +69,10 @@ public class BigVal
             int tempScale = Convert.ToInt32(_scale);
             // A scale past the last suffix is shown as 999.999 with the last suffix; the value stays.
             double num = _num;
-            if (tempScale > Uints.Count - 1)
+            if (tempScale > Units.Count - 1)
                 num = 999.999;
-            int uintScale = tempScale > Uints.Count - 1 ? Uints.Count - 1 : tempScale;
-            string uint_str = Uints[uintScale];
+            int uintScale = tempScale > Units.Count - 1 ? Units.Count - 1 : tempScale;
+            string uint_str = Units[uintScale];
             word = num.ToString("0.##") + uint_str;
         }
 
@@ -495,13 +495,13 @@ public class BigVal
     {
         string unitString = Regex.Replace(a, "[\\d+.*-]", "");
         int unit = 0;
-        if (Uints.Contains(unitString))
+        if (Units.Contains(unitString))
         {
-            unit = Uints.IndexOf(unitString);
+            unit = Units.IndexOf(unitString);
         }
         else
         {
-            unit = Uints.Count - 1;
+            unit = Units.Count - 1;
         }
 
         return unit;
@@ -509,8 +509,8 @@ public class BigVal
 
     public static string GetStrUnit(int num)
     {
-        int uintScale = num > Uints.Count - 1 ? Uints.Count - 1 : num;
-        return Uints[uintScale];
+        int uintScale = num > Units.Count - 1 ? Units.Count - 1 : num;
+        return Units[uintScale];
     }
 
     public static string GetStrUnit(string a)

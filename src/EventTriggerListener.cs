@@ -32,16 +32,16 @@ public class EventTriggerListener :
     public VoidDelegate onDrag;
 
     private bool isPointerPress = false;
-    private bool IsNeedSoun = true;
+    private bool IsNeedSound = true;
     /// <summary>
     /// Reuses an existing listener. The sound flag is overwritten on every call, so the last caller
     /// decides it for that object.
     /// </summary>
-    public static EventTriggerListener Get(GameObject go, bool isNeedSoun = true)
+    public static EventTriggerListener Get(GameObject go, bool isNeedSound = true)
     {
         EventTriggerListener listener = go.GetComponent<EventTriggerListener>();
         if (listener == null) listener = go.AddComponent<EventTriggerListener>();
-        listener.IsNeedSoun = isNeedSoun;
+        listener.IsNeedSound = isNeedSound;
         return listener;
     }
 
@@ -62,7 +62,7 @@ public class EventTriggerListener :
             onClick(gameObject);
             // The click sound plays only when an onClick handler exists, and only after it returns
             // without throwing.
-            if (IsNeedSoun)
+            if (IsNeedSound)
             {
                 SoundCommon.PlayBtnClick();
             }

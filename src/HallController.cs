@@ -24,7 +24,7 @@ public class HallController : MonoBehaviour
             GameObject.DontDestroyOnLoad(AudioSourcePrefab);
         }
     
-        CreateNodie();
+        CreateNode();
         // Closed first so a leftover waiting panel is replaced, not stacked.
         WaitingPanel.Close();
         WaitingPanel.Show(0, ShowWaitingLocation.Login);
@@ -99,7 +99,7 @@ public class HallController : MonoBehaviour
         BGMAudioManager.name = "BGMAudioSource";
     }
 
-    public void CreateNodie()
+    public void CreateNode()
     {
         // The SDK node and its components are created only when no SDK node exists.
         if (HallController.SDK_CONNECT == null)

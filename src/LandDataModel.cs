@@ -33,7 +33,7 @@ public class LandDataModel : Singleton<LandDataModel>
     public int m_BarvestBuildTimes;
     public float m_HarvestGetSeedNum;
 
-    // What StorgeData last saved for this player.
+    // What StorageData last saved for this player.
     public LandDataStorage mStorage = new LandDataStorage();
 
     /// <summary>
@@ -112,7 +112,7 @@ public class LandDataModel : Singleton<LandDataModel>
     }
 
     // Saves the lands' crops for this player.
-    public void StorgeData()
+    public void StorageData()
     {
         mStorage.BuildDataDic = new Dictionary<int, BuildData>(BuildDataDic);
         IOHelper.Save<LandDataStorage>(mStorage, false);

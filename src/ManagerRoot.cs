@@ -238,7 +238,7 @@ public class ManagerRoot : MonoBehaviour
         CfgModel.Instance.BuildDataDic.Clear();
         // Server-supplied unit table for BigVal; it is set before the land and crop lists are
         // read.
-        BigVal.Uints = info.data.unit_arr;
+        BigVal.Units = info.data.unit_arr;
         foreach (ItemLand item in info.data.land_list)
         {
             // Indexer assignment, so a duplicate land_id keeps the last entry instead of throwing.
@@ -416,8 +416,8 @@ public class ManagerRoot : MonoBehaviour
             Singleton<BuildBuffModel>.Instance.investDataItems = data.data.invest_info.invest_arr;
 
             //黄金种子相关
-            Singleton<ShopModel>.Instance.TresureCostSeedNum = data.data.treasure_data.need_seed;
-            Singleton<ShopModel>.Instance.TresureSurplusNum = data.data.treasure_data.surplus_num;
+            Singleton<ShopModel>.Instance.TreasureCostSeedNum = data.data.treasure_data.need_seed;
+            Singleton<ShopModel>.Instance.TreasureSurplusNum = data.data.treasure_data.surplus_num;
 
             foreach (UserSceneListItem item in data.data.user_scene_list)
             {
@@ -799,7 +799,7 @@ public class ManagerRoot : MonoBehaviour
         Singleton<HarvestNet>.Instance.ReqLandAsync(action);
         Define.SaveDowningFileVerJson();
         Singleton<SetInfoModel>.Instance.SaveData();
-        Singleton<LandDataModel>.Instance.StorgeData();
+        Singleton<LandDataModel>.Instance.StorageData();
         Singleton<UserInfoModel>.Instance.SaveData();
     }
 

@@ -80,7 +80,7 @@ public class MessageCenter : Singleton<MessageCenter>
     /// Registers a handler for a server message type; ProcNetMessageData_MainThread calls it with
     /// the message bytes.
     /// </summary>
-    public void addObsever(Msg.MsgType type, Callback_NetMessage_Handle handler)
+    public void addObserver(Msg.MsgType type, Callback_NetMessage_Handle handler)
     {
         _netMessage_EventList.TryGetValue(type, out var handlers);
         _netMessage_EventList[type] = handlers + handler;

@@ -153,13 +153,13 @@ public class LootSeedLogDataItem : ItemBase
 
 #region 查询 - 玩法参与数据,奖池分配，参与用户 - {}
 [Serializable]
-public class CherkLootDataInfo : InfoBase
+public class CheckLootDataInfo : InfoBase
 {
-    public CherkLootDataData data;
+    public CheckLootDataData data;
 }
 //查询玩法参与数据,奖池分配，参与用户
 [Serializable]
-public class CherkLootDataData
+public class CheckLootDataData
 {
     /// <summary>
     /// Kept as strings, like prize_num, so the values are shown as the server sends them rather
@@ -172,11 +172,11 @@ public class CherkLootDataData
     /// Starts non-null, so the winner's name and head image can be read before any query response
     /// has filled it in.
     /// </summary>
-    public CherkLootPrizeUser prize_user = new CherkLootPrizeUser();
+    public CheckLootPrizeUser prize_user = new CheckLootPrizeUser();
 }
 
 [Serializable]
-public class CherkLootPrizeUser
+public class CheckLootPrizeUser
 {   
     public string head_img;
     public string user_nickname;
@@ -184,7 +184,7 @@ public class CherkLootPrizeUser
 
 
 [Serializable]
-public class CherkLootDataItem : ItemBase
+public class CheckLootDataItem : ItemBase
 {
     public string id;
 }
@@ -223,8 +223,8 @@ public class MultiplayerLootModel : Singleton<MultiplayerLootModel>
     public EnterLootDataItem enterLootData = new EnterLootDataItem();
 
 
-    public CherkLootDataData cherkLootDataInfo = new CherkLootDataData();      //查询玩法参与数据,奖池分配，参与用户
-    public List<CherkLootDataItem> lootDataItems = new List<CherkLootDataItem>();
+    public CheckLootDataData checkLootDataInfo = new CheckLootDataData();      //查询玩法参与数据,奖池分配，参与用户
+    public List<CheckLootDataItem> lootDataItems = new List<CheckLootDataItem>();
     public LootPrizeListItem winerPlayerData = new LootPrizeListItem();
 
 }

@@ -47,11 +47,11 @@ public class ObjectPool : Singleton<ObjectPool>
         }
         return obj;
     }
-    public void DealyRecycleGameObject(GameObject go, float time)
+    public void DelayRecycleGameObject(GameObject go, float time)
     {
-        DelayedTask.Instance.StartCoroutine(DealyRecObj(go, time));
+        DelayedTask.Instance.StartCoroutine(DelayRecObj(go, time));
     }
-    IEnumerator DealyRecObj(GameObject go, float time)
+    IEnumerator DelayRecObj(GameObject go, float time)
     {
         yield return new WaitForSeconds(time);
         AddPool(go);

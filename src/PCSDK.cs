@@ -112,7 +112,7 @@ public class PCSDK : UNITY2SDK
     {
     }
 
-    public override void ShowGmSpash()
+    public override void ShowGmSplash()
     {
     }
 

@@ -59,7 +59,7 @@ public class ResourceManager : Singleton<ResourceManager>
     }
 
     //获取字母人预制体的根路径
-    public string GetletterPrefabPath(string letterName)
+    public string GetLetterPrefabPath(string letterName)
     {
         return rootPrefabPath + "Letter/" + letterName + "-Letter";
     }
@@ -71,7 +71,7 @@ public class ResourceManager : Singleton<ResourceManager>
         // full asset path. The unload methods rebuild their paths to match these keys.
         if (!letterPrefabPool.TryGetValue(letterName , out tempPrefab))
         {
-            string relativePath = GetletterPrefabPath(letterName);
+            string relativePath = GetLetterPrefabPath(letterName);
             string assetPath = Define.GetDataRootPath(DataLocation.Stages) + relativePath;
             // A concurrent request for the same uncached key loads it again, and the later result
             // overwrites the cache entry.
@@ -87,7 +87,7 @@ public class ResourceManager : Singleton<ResourceManager>
     {
         foreach (string letterName in letterPrefabPool.Keys)
         {
-            string relativePath = GetletterPrefabPath(letterName);
+            string relativePath = GetLetterPrefabPath(letterName);
             string assetPath = Define.GetDataRootPath(DataLocation.Stages) + relativePath;
             AssetLoader.Instance.Unload(assetPath);
         }

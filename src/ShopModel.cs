@@ -15,8 +15,8 @@ public class ShopModel : Singleton<ShopModel>
     public int GoldBoxSurplusNum;
     public int BuyWoodBoxTimes;
     public List<string> CoinCostList;
-    public float TresureCostSeedNum;
-    public int TresureSurplusNum;
+    public float TreasureCostSeedNum;
+    public int TreasureSurplusNum;
 
     public void GetBoxFreeNum(int cBox, int rBox, int treasureNum)
     {

@@ -389,7 +389,7 @@ public class UNITY2SDK : MonoBehaviour
     public virtual void copyToClipboard(string input)
     {
     }
-    public virtual void IntiShare()
+    public virtual void InitShare()
     {
 
     }
@@ -718,7 +718,7 @@ public class UNITY2SDK : MonoBehaviour
     {
 
     }
-    public virtual void ShowGmSpash()
+    public virtual void ShowGmSplash()
     {
 
     }

@@ -62,7 +62,7 @@ public class XHList : MonoBehaviour
         }
     }
 
-    public IEnumerator AysnUpdateListItem<T>(List<T> dataList) where T : ItemBase
+    public IEnumerator AsyncUpdateListItem<T>(List<T> dataList) where T : ItemBase
     {
         int i = 0;
         // Sets one item per 0.01 s wait, and i advances only after its data is set. Leftover items

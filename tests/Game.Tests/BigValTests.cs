@@ -3,7 +3,7 @@ using Xunit;
 
 public class BigValTests
 {
-    public BigValTests() => BigVal.Uints = new List<string> { "", "K", "M", "B" };
+    public BigValTests() => BigVal.Units = new List<string> { "", "K", "M", "B" };
 
     [Fact]
     public void ArithmeticCarriesAcrossScalesAndPrintsWithTheUnitTable()

@@ -125,7 +125,7 @@ public class LibraryTests : GameTest
     public void ObjectPoolTakesAnObjectBackAfterItsDelay()
     {
         var coin = new GameObject("coin");
-        ObjectPool.Instance.DealyRecycleGameObject(coin, 1f);
+        ObjectPool.Instance.DelayRecycleGameObject(coin, 1f);
         RunFor(0.9f);
         Assert.True(coin.activeSelf);
         Assert.Null(ObjectPool.Instance.GetGameObject("coin"));

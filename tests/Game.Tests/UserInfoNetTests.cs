@@ -24,7 +24,7 @@ public class UserInfoNetTests : GameTest
         int loop = Environment.CurrentManagedThreadId;
         ResUserInfo got = null;
         bool onLoop = false;
-        Singleton<MessageCenter>.Instance.addObsever(MsgType.GetUserInfo, d =>
+        Singleton<MessageCenter>.Instance.addObserver(MsgType.GetUserInfo, d =>
         {
             got = WebSocketManager.ProtoBuf_Deserialize<ResUserInfo>(d);
             onLoop = Environment.CurrentManagedThreadId == loop;
@@ -55,7 +55,7 @@ public class UserInfoNetTests : GameTest
         var pump = new GameObject("HallController").AddComponent<ProcNetMessageData_MainThread>();
         var center = Singleton<MessageCenter>.Instance;
         var seen = new List<int>();
-        center.addObsever(MsgType.EvNewGemstone, d => seen.Add(WebSocketManager.ProtoBuf_Deserialize<EvNewGemstone>(d).No));
+        center.addObserver(MsgType.EvNewGemstone, d => seen.Add(WebSocketManager.ProtoBuf_Deserialize<EvNewGemstone>(d).No));
         for (int i = 1; i <= 10; i++)
             center._netMessageDataQueue.Enqueue(new sEvent_NetMessageData { _eventType = MsgType.EvNewGemstone, _eventData = new EvNewGemstone { No = i }.ToByteArray() });
 

@@ -8,7 +8,7 @@ namespace MG004.Lib
         /// segmentNum points on the quadratic Bezier curve from start through control to end, at
         /// t = 1/segmentNum ... 1; the start point itself is left out, as the mover is already there.
         /// </summary>
-        public static Vector3[] GetBeizerList(Vector3 start, Vector3 control, Vector3 end, int segmentNum)
+        public static Vector3[] GetBezierList(Vector3 start, Vector3 control, Vector3 end, int segmentNum)
         {
             Vector3[] points = new Vector3[segmentNum];
             for (int i = 1; i <= segmentNum; i++)

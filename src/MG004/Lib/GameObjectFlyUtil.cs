@@ -20,7 +20,7 @@ namespace MG004.Lib
             // A random sideways control point up to 2 units either side makes each flight bend
             // differently. Z is forced to 0.
             Vector3 mWayPoint = new Vector3(Random.Range(StartPoint.x - 2f, StartPoint.x + 2f), (StartPoint.y + EndPoint.y) / 2, 0);
-            Vector3[] mVect3List = BezierUtils.GetBeizerList(StartPoint, mWayPoint, EndPoint, 10);
+            Vector3[] mVect3List = BezierUtils.GetBezierList(StartPoint, mWayPoint, EndPoint, 10);
             // Ten sampled Bezier points are followed in straight segments over 1 second.
             mFly.transform.DOPath(mVect3List, 1f, PathType.Linear, PathMode.Full3D, 10).OnComplete(() =>
             {

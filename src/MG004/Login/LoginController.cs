@@ -34,7 +34,7 @@ namespace MG004.Login
         private void OpenCallBack(BasePanel b)
         {
             login = (LoginPanel)b;
-            login.DoSomeing();
+            login.Init();
         }
 
         /// <summary>

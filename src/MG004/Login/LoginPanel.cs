@@ -13,7 +13,7 @@ namespace MG004.Login
         public XHImage BtnWeChat;
         public GameObject BtnPhone;
 
-        public void DoSomeing()
+        public void Init()
         {
             // Taps do not reach it while a WeChat login is under way (UnActiveBtn).
             EventTriggerListener.Get(BtnWeChat.gameObject).onClick = (go) => CheckAgree(WeChatLogin);

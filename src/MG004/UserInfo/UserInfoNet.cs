@@ -12,9 +12,9 @@ namespace MG004.UserInfo
         {
             // Registration happens in the constructor, so handlers exist once the singleton is
             // first accessed.
-            Singleton<MessageCenter>.Instance.addObsever(Msg.MsgType.InitUserInfo, CallBack_InitUserInfo);
-            Singleton<MessageCenter>.Instance.addObsever(Msg.MsgType.EvNewGemstone, CallBack_GemChange);
-            Singleton<MessageCenter>.Instance.addObsever(Msg.MsgType.GetUserInfo, CallBack_GetUserInfo);
+            Singleton<MessageCenter>.Instance.addObserver(Msg.MsgType.InitUserInfo, CallBack_InitUserInfo);
+            Singleton<MessageCenter>.Instance.addObserver(Msg.MsgType.EvNewGemstone, CallBack_GemChange);
+            Singleton<MessageCenter>.Instance.addObserver(Msg.MsgType.GetUserInfo, CallBack_GetUserInfo);
         }
 
         void CallBack_InitUserInfo(byte[] data)
