@@ -437,10 +437,10 @@ public class AndroidSDK : UNITY2SDK
     /// Called from native by name. Add throws if an unread reply for the same permission is still
     /// stored.
     /// </summary>
-    void OnRequestPermissionSuccessed(string permissoinSting)
+    void OnRequestPermissionSuccessed(string permissionString)
     {
-        XHLog.Log("AndroidSDK接收到权限回包:" + permissoinSting);
-        _permissionResult.Add(permissoinSting, true);
+        XHLog.Log("AndroidSDK接收到权限回包:" + permissionString);
+        _permissionResult.Add(permissionString, true);
     }
 
     void OnRequestPermissionFailed(string permissionString)

@@ -138,10 +138,10 @@ public class AssetLoader : Singleton<AssetLoader>
     /// </summary>
     public void UnloadAllAsset()
     {
-        foreach (var VARIABLE in m_dicAllAssets)
+        foreach (var item in m_dicAllAssets)
         {
-            VARIABLE.Value.m_nRef = 1;
-            VARIABLE.Value.Unload(null);
+            item.Value.m_nRef = 1;
+            item.Value.Unload(null);
         }
 
         m_dicAllAssets.Clear();

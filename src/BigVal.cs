@@ -71,9 +71,9 @@ public class BigVal
             double num = _num;
             if (tempScale > Units.Count - 1)
                 num = 999.999;
-            int uintScale = tempScale > Units.Count - 1 ? Units.Count - 1 : tempScale;
-            string uint_str = Units[uintScale];
-            word = num.ToString("0.##") + uint_str;
+            int unitScale = tempScale > Units.Count - 1 ? Units.Count - 1 : tempScale;
+            string unit_str = Units[unitScale];
+            word = num.ToString("0.##") + unit_str;
         }
 
         return word;
@@ -509,8 +509,8 @@ public class BigVal
 
     public static string GetStrUnit(int num)
     {
-        int uintScale = num > Units.Count - 1 ? Units.Count - 1 : num;
-        return Units[uintScale];
+        int unitScale = num > Units.Count - 1 ? Units.Count - 1 : num;
+        return Units[unitScale];
     }
 
     public static string GetStrUnit(string a)

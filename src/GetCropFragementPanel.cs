@@ -267,16 +267,16 @@ public class GetCropFragementPanel : BasePanel
     /// </summary>
     IEnumerator GuangXiaoAni(string type)
     {
-        float num;
+        float delay;
         if (BoxType == 0)
         {
-            num = 0.1f;
+            delay = 0.1f;
         }
         else
         {
-            num = 0.9f;
+            delay = 0.9f;
         }
-        yield return new WaitForSeconds(num);
+        yield return new WaitForSeconds(delay);
         GuangXiao.DOScale(1, 0.4f);
         if (type != "crop_fragment")
         {
@@ -296,16 +296,16 @@ public class GetCropFragementPanel : BasePanel
     /// </summary>
     IEnumerator SuoXiaoshi(int Num)
     {
-        float num;
+        float delay;
         if (BoxType == 0)
         {
-            num = 1.05f;
+            delay = 1.05f;
         }
         else
         {
-            num = 1.85f;
+            delay = 1.85f;
         }
-        yield return new WaitForSeconds(num);
+        yield return new WaitForSeconds(delay);
         if (BoxType == 0)
         {
             MG004.Common.Model.SoundCommon.PlayGetReward();
@@ -328,16 +328,16 @@ public class GetCropFragementPanel : BasePanel
     /// </summary>
     IEnumerator SuoXiaoshi1(int Num,int leve)
     {
-        float num;
+        float delay;
         if (BoxType == 0)
         {
-            num = 1.05f;
+            delay = 1.05f;
         }
         else
         {
-            num = 1.85f;
+            delay = 1.85f;
         }
-        yield return new WaitForSeconds(num);
+        yield return new WaitForSeconds(delay);
         if (leve != 2)
         {
             FrageIconDK.gameObject.SetActive(false);

@@ -41,8 +41,8 @@ public class SetScaleAndAlign : MonoBehaviour
                     // growth, so its right edge stays put. Example: scale 1.4, width 100 gives a
                     // shift of -20.
                     int firstX = 0;//前者X值
-                    float nextWdith = 0;//下一个的宽度
-                    float lastWdith = 0;//前一个的宽度
+                    float nextWidth = 0;//下一个的宽度
+                    float lastWidth = 0;//前一个的宽度
                     float clampXValue = 0;//偏差值补偿
                     float scaleAdd = (m_scaleValue - 1) * 0.5f;
                     foreach (Transform item in this.transform)
@@ -54,17 +54,17 @@ public class SetScaleAndAlign : MonoBehaviour
 
                         float nowMoveX = -width * scaleAdd;  //1偏移值
                         float clampXValueNew = 0;  //2偏移值
-                        float curSelfXWith = width * 0.5f;
+                        float curSelfXWidth = width * 0.5f;
                         //更新到手机锚点后的偏移:    1偏移值     +      2偏移值
                         if (firstX != 0)
                         {
-                            clampXValueNew = lastWdith - curLocalPosX - nextWdith - curSelfXWith;//新的判断
+                            clampXValueNew = lastWidth - curLocalPosX - nextWidth - curSelfXWidth;//新的判断
                             clampXValueNew *= -(m_scaleValue - 1);
                             clampXValueNew += clampXValue;
                         }
                         clampXValue = nowMoveX * 2;
-                        lastWdith = curLocalPosX;
-                        nextWdith = curSelfXWith;
+                        lastWidth = curLocalPosX;
+                        nextWidth = curSelfXWidth;
                         // The position math runs on the pre-scale rect width, so rect.width is
                         // read before the scale changes.
                         item.localScale = m_scaleValue * item.localScale;
@@ -88,8 +88,8 @@ public class SetScaleAndAlign : MonoBehaviour
                     break;
                 case Mode.Left_Top:
                     int firstX1 = 0;//前者X值
-                    float nextWdith1 = 0;//下一个的宽度
-                    float lastWdith1 = 0;//前一个的宽度
+                    float nextWidth1 = 0;//下一个的宽度
+                    float lastWidth1 = 0;//前一个的宽度
                     float clampXValue1 = 0;//偏差值补偿
                     float scaleAdd2 = (m_scaleValue - 1) * 0.5f;
                     foreach (Transform item in this.transform)
@@ -104,17 +104,17 @@ public class SetScaleAndAlign : MonoBehaviour
                         float nowMoveX = width * scaleAdd2;  //1偏移值
                         float nowMoveY = -height * scaleAdd2;  //1偏移值
                         float clampXValueNew = 0;  //2偏移值
-                        float curSelfXWith = width * 0.5f;
+                        float curSelfXWidth = width * 0.5f;
                         //更新到手机锚点后的偏移:    1偏移值     +      2偏移值
                         if (firstX1 != 0)
                         {
-                            clampXValueNew = curLocalPosX - lastWdith1 - nextWdith1 - curSelfXWith;//新的判断
+                            clampXValueNew = curLocalPosX - lastWidth1 - nextWidth1 - curSelfXWidth;//新的判断
                             clampXValueNew *= m_scaleValue - 1;
                             clampXValueNew += clampXValue1;
                         }
                         clampXValue1 = nowMoveX * 2;
-                        lastWdith1 = curLocalPosX;
-                        nextWdith1 = curSelfXWith;
+                        lastWidth1 = curLocalPosX;
+                        nextWidth1 = curSelfXWidth;
                         item.localScale = m_scaleValue * item.localScale;
                         item.localPosition = new Vector3(item.localPosition.x + nowMoveX + clampXValueNew, item.localPosition.y + nowMoveY, item.localPosition.z);
                         firstX1++;
@@ -122,8 +122,8 @@ public class SetScaleAndAlign : MonoBehaviour
                     break;
                 case Mode.Right_Top:
                     int firstX2 = 0;//前者X值
-                    float nextWdith2 = 0;//下一个的宽度
-                    float lastWdith2 = 0;//前一个的宽度
+                    float nextWidth2 = 0;//下一个的宽度
+                    float lastWidth2 = 0;//前一个的宽度
                     float clampXValue2 = 0;//偏差值补偿
                     float scaleAdd3 = (m_scaleValue - 1) * 0.5f;
                     foreach (Transform item in this.transform)
@@ -136,17 +136,17 @@ public class SetScaleAndAlign : MonoBehaviour
                         float nowMoveX = -width * scaleAdd3;  //1偏移值
                         float nowMoveY = -height * scaleAdd3;  //1偏移值
                         float clampXValueNew = 0;  //2偏移值
-                        float curSelfXWith = width * 0.5f;
+                        float curSelfXWidth = width * 0.5f;
                         //更新到手机锚点后的偏移:    1偏移值     +      2偏移值
                         if (firstX2 != 0)
                         {
-                            clampXValueNew = lastWdith2 - curLocalPosX - nextWdith2 - curSelfXWith;//新的判断
+                            clampXValueNew = lastWidth2 - curLocalPosX - nextWidth2 - curSelfXWidth;//新的判断
                             clampXValueNew *= -(m_scaleValue - 1);
                             clampXValueNew += clampXValue2;
                         }
                         clampXValue2 = nowMoveX * 2;
-                        lastWdith2 = curLocalPosX;
-                        nextWdith2 = curSelfXWith;
+                        lastWidth2 = curLocalPosX;
+                        nextWidth2 = curSelfXWidth;
                         item.localScale = m_scaleValue * item.localScale;
                         item.localPosition = new Vector3(item.localPosition.x + nowMoveX + clampXValueNew, item.localPosition.y + nowMoveY, item.localPosition.z);
                         firstX2++;
@@ -154,8 +154,8 @@ public class SetScaleAndAlign : MonoBehaviour
                     break;
                 case Mode.Left_Bottom:
                     int firstX3 = 0;//前者X值
-                    float nextWdith3 = 0;//下一个的宽度
-                    float lastWdith3 = 0;//前一个的宽度
+                    float nextWidth3 = 0;//下一个的宽度
+                    float lastWidth3 = 0;//前一个的宽度
                     float clampXValue3 = 0;//偏差值补偿
                     float scaleAdd4 = (m_scaleValue - 1) * 0.5f;
                     foreach (Transform item in this.transform)
@@ -169,17 +169,17 @@ public class SetScaleAndAlign : MonoBehaviour
                         // Positive Y shift keeps the bottom edge fixed for the Bottom variants.
                         float nowMoveY = +height * scaleAdd4;  //1偏移值
                         float clampXValueNew = 0;  //2偏移值
-                        float curSelfXWith = width * 0.5f;
+                        float curSelfXWidth = width * 0.5f;
                         //更新到手机锚点后的偏移:    1偏移值     +      2偏移值
                         if (firstX3 != 0)
                         {
-                            clampXValueNew = curLocalPosX - lastWdith3 - nextWdith3 - curSelfXWith;//新的判断
+                            clampXValueNew = curLocalPosX - lastWidth3 - nextWidth3 - curSelfXWidth;//新的判断
                             clampXValueNew *= m_scaleValue - 1;
                             clampXValueNew += clampXValue3;
                         }
                         clampXValue3 = nowMoveX * 2;
-                        lastWdith3 = curLocalPosX;
-                        nextWdith3 = curSelfXWith;
+                        lastWidth3 = curLocalPosX;
+                        nextWidth3 = curSelfXWidth;
                         item.localScale = m_scaleValue * item.localScale;
                         item.localPosition = new Vector3(item.localPosition.x + nowMoveX + clampXValueNew, item.localPosition.y + nowMoveY, item.localPosition.z);
                         firstX3++;

@@ -90,9 +90,9 @@ public class UNITY2SDK : MonoBehaviour
         WaitingPanel.Show(0f, ShowWaitingLocation.Login);
 
     }
-    public void OnShowWait(float autoCLoseTime = 10f, ShowWaitingLocation showWaitingLocation = ShowWaitingLocation.PlayAd)
+    public void OnShowWait(float autoCloseTime = 10f, ShowWaitingLocation showWaitingLocation = ShowWaitingLocation.PlayAd)
     {
-        WaitingPanel.Show(autoCLoseTime, showWaitingLocation);
+        WaitingPanel.Show(autoCloseTime, showWaitingLocation);
 
     }
 

@@ -27,7 +27,7 @@ namespace SuperScrollView
 			}
 			// create a new item.
 			LoopGridViewItem item = gridView.NewListViewItem("ItemPrefab0");
-			UIElement itemScirpt = item.GetComponent<UIElement>();
+			UIElement itemScript = item.GetComponent<UIElement>();
 			if (item.IsInitHandlerCalled == false)
 			{
 				item.IsInitHandlerCalled = true;
@@ -35,7 +35,7 @@ namespace SuperScrollView
 			}
 
 			//set item data here
-			itemScirpt.SetItemData(itemData, itemIndex, row, column);
+			itemScript.SetItemData(itemData, itemIndex, row, column);
 
 			return item;
 		}

@@ -19,17 +19,17 @@ namespace MG004.Build
             mJson["land_id"] = land_id;
             mJson["crop_id"] = crop_id;
             Debug.Log(mJson.ToJson());
-            var mInfomUserPlantInfo = await global::Lib.NetUtil.PostOnce<UserPlantInfo>(Define.apiUserPlant, mJson.ToJson());
-            if (mInfomUserPlantInfo.success)
+            var mInfoUserPlantInfo = await global::Lib.NetUtil.PostOnce<UserPlantInfo>(Define.apiUserPlant, mJson.ToJson());
+            if (mInfoUserPlantInfo.success)
             {
                 // Replaces the invest info with what the server returns for the new plant.
-                Singleton<BuildBuffModel>.Instance.investInfoData = mInfomUserPlantInfo.data.invest_info;
+                Singleton<BuildBuffModel>.Instance.investInfoData = mInfoUserPlantInfo.data.invest_info;
             }
             else
             {
-                TipsView.ShowText(mInfomUserPlantInfo.msg);
+                TipsView.ShowText(mInfoUserPlantInfo.msg);
             }
-            act?.Invoke(mInfomUserPlantInfo.success);
+            act?.Invoke(mInfoUserPlantInfo.success);
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace MG004.Harvest
                 return;
             }
             //组装
-            StringBuilder condtion = new StringBuilder();
+            StringBuilder condition = new StringBuilder();
             foreach (KeyValuePair<int, BuildData> item in Singleton<LandDataModel>.Instance.BuildDataDic)
             {
                 int index = item.Key;
@@ -32,22 +32,22 @@ namespace MG004.Harvest
                     int cropid = Singleton<LandDataModel>.Instance.BuildDataDic[index].BuildID;
                     float baseTime = Singleton<LandDataModel>.Instance.GetLandBaseProductTime(index);
                     string speed = Singleton<LandDataModel>.Instance.GetBuildProductSpeed(index).ToString();
-                    int bulidlv = Singleton<LandDataModel>.Instance.BuildDataDic[index].BuildLeve;
+                    int buildlv = Singleton<LandDataModel>.Instance.BuildDataDic[index].BuildLeve;
                     // Needs an InvestBuffDic entry for every non-null plot key, or the indexer
                     // throws.
                     int times = Singleton<BuildBuffModel>.Instance.InvestBuffDic[index].Times;
                     // Each plot is encoded as index:crop:speed:baseTime:level:times, joined by
                     // '|', e.g. "3:12:1.5:60:2:0".
-                    condtion.Append($"{index}:{cropid}:{speed}:{baseTime}:{bulidlv}:{times}|");
+                    condition.Append($"{index}:{cropid}:{speed}:{baseTime}:{buildlv}:{times}|");
                 }
             }
             JsonData mJson = new JsonData();
-            if (condtion.Length > 0)
+            if (condition.Length > 0)
             {
                 // Drops the trailing '|'. With no plots, crop_data is an empty string.
-                condtion.Remove(condtion.Length - 1, 1);
+                condition.Remove(condition.Length - 1, 1);
             }
-            mJson["crop_data"] = condtion.ToString();
+            mJson["crop_data"] = condition.ToString();
             mJson["coin"] = Singleton<UserInfoModel>.Instance.AllGoldNum.ToString();
             Debug.Log(mJson.ToJson());
             // Returns with no token and without invoking action, so callers get no callback.

@@ -13,26 +13,26 @@ namespace MG004.Lib
 
             float ScalerX = Game.GetRootCanvasScaler().referenceResolution.x;
             float ScalerY = Game.GetRootCanvasScaler().referenceResolution.y;
-            float RectWidhth = UIRect.rect.width;
+            float RectWidth = UIRect.rect.width;
             float RectHeight = UIRect.rect.height;
             // Ratio of real screen pixels to canvas reference units, e.g. 1080 / 720 = 1.5 per
             // unit horizontally.
-            float Widhth = Screen.width / ScalerX;
+            float Width = Screen.width / ScalerX;
             float Height = Screen.height / ScalerY;
             Vector2 mUIposSub;
             // Converts the rect's centre-based local position to its bottom-left corner, which
             // ReadPixels uses as the origin.
-            mUIposSub.x = UIRect.transform.localPosition.x - 0.5f * RectWidhth;
+            mUIposSub.x = UIRect.transform.localPosition.x - 0.5f * RectWidth;
             mUIposSub.y = UIRect.transform.localPosition.y - 0.5f * RectHeight;
             Vector2 mUIpos = UIRect.transform.parent.TransformPoint(mUIposSub);
             Vector3 mScreenPos = TransformationUtil.Transformation_UIToScreen(new Vector2(mUIpos.x, mUIpos.y));
 
             // Scales the rect from canvas units to screen pixels; a 200-unit-wide rect at 1.5
             // becomes 300 pixels.
-            RectWidhth *= Widhth;
+            RectWidth *= Width;
             RectHeight *= Height;
-            Texture2D mCaptureTexture2D = new Texture2D((int)RectWidhth, (int)RectHeight, TextureFormat.RGBA32, false);
-            mCaptureTexture2D.ReadPixels(new Rect(mScreenPos.x, mScreenPos.y, RectWidhth, RectHeight), 0, 0);
+            Texture2D mCaptureTexture2D = new Texture2D((int)RectWidth, (int)RectHeight, TextureFormat.RGBA32, false);
+            mCaptureTexture2D.ReadPixels(new Rect(mScreenPos.x, mScreenPos.y, RectWidth, RectHeight), 0, 0);
             mCaptureTexture2D.Apply();
             byte[] bytes = mCaptureTexture2D.EncodeToPNG();
             Object.Destroy(mCaptureTexture2D);

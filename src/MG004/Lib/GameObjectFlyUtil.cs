@@ -5,7 +5,7 @@ namespace MG004.Lib
     public class GameObjectFlyUtil
     {
         //飘字运动
-        public static void StartFly(GameObject go, Transform Parent, Vector3 StartPoint, Vector3 EndPoint, System.Action Complte = null)
+        public static void StartFly(GameObject go, Transform Parent, Vector3 StartPoint, Vector3 EndPoint, System.Action Complete = null)
         {
             GameObject mFly = Singleton<ObjectPool>.Instance.GetGameObject(go.name);
             if (mFly == null)
@@ -27,12 +27,12 @@ namespace MG004.Lib
                 // Pools the object before the callback runs, so the callback must not keep using
                 // mFly.
                 Singleton<ObjectPool>.Instance.AddPool(mFly);
-                Complte?.Invoke();
+                Complete?.Invoke();
             });
         }
 
         //直线运动
-        public static void StartFlyLine(GameObject go, Transform Parent, Vector3 StartPoint, Vector3 EndPoint, System.Action Complte = null, float time = 1.1f)
+        public static void StartFlyLine(GameObject go, Transform Parent, Vector3 StartPoint, Vector3 EndPoint, System.Action Complete = null, float time = 1.1f)
         {
             GameObject mFly = Singleton<ObjectPool>.Instance.GetGameObject(go.name);
             if (mFly == null)
@@ -45,13 +45,13 @@ namespace MG004.Lib
             mFly.transform.DOMove(EndPoint, time).SetEase(Ease.InSine).OnComplete(() =>
             {
                 Singleton<ObjectPool>.Instance.AddPool(mFly);
-                Complte?.Invoke();
+                Complete?.Invoke();
             });
         }
 
 
         //直线运动
-        public static void StartFlyLine_Seed(GameObject go, Transform Parent, Vector3 StartPoint, Vector3 EndPoint, System.Action Complte = null, float time = 1.1f)
+        public static void StartFlyLine_Seed(GameObject go, Transform Parent, Vector3 StartPoint, Vector3 EndPoint, System.Action Complete = null, float time = 1.1f)
         {
             GameObject mFly = Singleton<ObjectPool>.Instance.GetGameObject(go.name);
             if (mFly == null)
@@ -69,7 +69,7 @@ namespace MG004.Lib
                 mFly.transform.DOMove(EndPoint, time).SetEase(Ease.InSine).OnComplete(() =>
                 {
                     Singleton<ObjectPool>.Instance.AddPool(mFly);
-                    Complte?.Invoke();
+                    Complete?.Invoke();
                 });
             });
         }
