@@ -40,7 +40,6 @@ public static class IOHelper
     /// </summary>
     public static void SaveJsonPersistent(string toSave, string fileName, bool IsCommon)
     {
-        string path = Application.persistentDataPath;
         string Appath = "";
         if (!IsCommon)
         {
@@ -59,7 +58,6 @@ public static class IOHelper
 
     public static void SaveDataPersistent(byte[] datas, string fileName)
     {
-        string path = Application.persistentDataPath;
         string _path = Application.persistentDataPath + "/Save/";
         if (!Directory.Exists(_path))
         {
@@ -76,7 +74,6 @@ public static class IOHelper
     /// </summary>
     public static string ReadJsonPersistent(string fileName, bool IsCommon)
     {
-        string path = Application.persistentDataPath;
         string Appath = "";
         if (!IsCommon)
         {
@@ -355,7 +352,6 @@ public static class IOHelper
     #region 序列化,反序列化方法
     public static string SerializeObject(object pObject)
     {
-        string serializedString = string.Empty;
         return JsonUtility.ToJson(pObject);
     }
 

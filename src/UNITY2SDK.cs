@@ -519,7 +519,6 @@ public class UNITY2SDK : MonoBehaviour
     public void pushMessageCallback(string json)
     {
         XHLog.Error("推送回调----json : " + json);
-        bool isEmpty = string.IsNullOrEmpty(json);
     }
 
     public virtual string GetUmengDeviceToken()
